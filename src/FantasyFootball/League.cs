@@ -1,0 +1,203 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Xml.Serialization;
+using System.Timers;
+using System.Windows.Forms;
+using System.Net.Sockets;
+using System.Runtime.CompilerServices;
+using Steamworks;
+using Ionic.Zip;
+using ProtoBuf;
+
+namespace FantasyFootball
+{
+    [ProtoContract]
+    [Serializable]
+    public sealed partial class League
+    {
+        /// <summary>
+        /// Each value is identified in saved data by its ProtoMember number, not by its name or
+        /// position. Renumbering a field, or giving its number to another field, stops existing
+        /// saved leagues from loading correctly.
+        /// </summary>
+        [ProtoMember(6, IsRequired = false)]
+        private string leaguename;
+        /// <summary>
+        /// With IsRequired = false, a value equal to its default (0, false, null) is not written.
+        /// On load it simply stays at that default, so an unset value and a zero value look the
+        /// same.
+        /// </summary>
+        [ProtoMember(7, IsRequired = false)]
+        private int currentseason;
+        [ProtoMember(8, IsRequired = false)]
+        private int lastplayerid;
+        [ProtoMember(9, IsRequired = false)]
+        private int lastgameid;
+        /// <summary>
+        /// Enum fields are stored as their numeric values. Changing the numbers behind the Enums
+        /// members changes what saved leagues mean when they are read back.
+        /// </summary>
+        [ProtoMember(10, IsRequired = false)]
+        private Enums.LeagueState state;
+        [ProtoMember(11, IsRequired = false)]
+        private string leaguepassword;
+        /// <summary>
+        /// This field has no ProtoMember, so it is not part of the saved binary data. After a load
+        /// it is always false.
+        /// </summary>
+        [NonSerialized]
+        private bool isNonSerialized;
+        [ProtoMember(12, IsRequired = false)]
+        private Guid exportkey;
+        [ProtoMember(13, IsRequired = false)]
+        private Guid leaguekey;
+        [ProtoMember(14, IsRequired = false)]
+        private Records m_Records;
+        [ProtoMember(16, IsRequired = false)]
+        private string m_Style;
+        [ProtoMember(17, IsRequired = false)]
+        private Draft m_CurrentDraft;
+        [ProtoMember(18, IsRequired = false)]
+        private int m_DraftRounds;
+        [ProtoMember(29, IsRequired = false)]
+        private Enums.LeagueType m_LeagueType;
+        [ProtoMember(30, IsRequired = false)]
+        private Enums.LeagueFormat m_LeagueFormat;
+        [ProtoMember(36, IsRequired = false)]
+        private bool m_UseSalaryEngine;
+        [ProtoMember(37, IsRequired = false)]
+        private bool m_ExportPlayers;
+        [ProtoMember(38, IsRequired = false)]
+        private bool m_ExportPlayerPictures;
+        [ProtoMember(39, IsRequired = false)]
+        private bool m_PublishHTML;
+        [ProtoMember(40, IsRequired = false)]
+        private int mostrecentweekprocessed;
+        [ProtoMember(43, IsRequired = false)]
+        private bool m_SerpentineDraft;
+        [ProtoMember(44, IsRequired = false)]
+        private bool m_PublishDB;
+        [ProtoMember(45, IsRequired = false)]
+        private bool m_PublishPBP;
+        [ProtoMember(46, IsRequired = false)]
+        private bool m_PublishZip;
+        [ProtoMember(48, IsRequired = false)]
+        private int m_HOF_PassingYards;
+        [ProtoMember(49, IsRequired = false)]
+        private int m_HOF_RushingYards;
+        [ProtoMember(50, IsRequired = false)]
+        private int m_HOF_ReceivingYards;
+        [ProtoMember(51, IsRequired = false)]
+        private int m_HOF_Catches;
+        [ProtoMember(52, IsRequired = false)]
+        private int m_HOF_Tackles;
+        [ProtoMember(53, IsRequired = false)]
+        private int m_HOF_Sacks;
+        [ProtoMember(54, IsRequired = false)]
+        private int m_HOF_Interceptions;
+        [ProtoMember(55, IsRequired = false)]
+        private int m_HOF_Points;
+        [ProtoMember(56, IsRequired = false)]
+        private int m_HOF_Pancakes;
+        [ProtoMember(57, IsRequired = false)]
+        private bool m_ArchiveHTML;
+        [ProtoMember(58, IsRequired = false)]
+        private bool m_ChangedFormat;
+        [ProtoMember(59, IsRequired = false)]
+        private bool m_Redraft;
+        /// <summary>
+        /// The league background image is saved only as these raw bytes.
+        /// </summary>
+        [ProtoMember(63, IsRequired = false)]
+        private byte[] _LeagueBackgroundBytes;
+        /// <summary>
+        /// This field has no ProtoMember, so the Bitmap itself is never part of the protobuf data.
+        /// Only _LeagueBackgroundBytes carries the image.
+        /// </summary>
+        private Bitmap _LeagueBackground;
+        [ProtoMember(64, IsRequired = false)]
+        private bool _DisableInjuries;
+        [ProtoMember(65, IsRequired = false)]
+        private bool _DisablePlayDisplay;
+        [ProtoMember(66, IsRequired = false)]
+        private bool _DisableHTMLMenu;
+        [ProtoMember(67, IsRequired = false)]
+        private int m_HOF_PassTDs;
+        [ProtoMember(68, IsRequired = false)]
+        private int m_HOF_RushTDs;
+        [ProtoMember(69, IsRequired = false)]
+        private int m_HOF_RecTDs;
+        [ProtoMember(70, IsRequired = false)]
+        private int m_HOF_FGM;
+        [ProtoMember(71, IsRequired = false)]
+        private int m_HOF_XPM;
+        [ProtoMember(72, IsRequired = false)]
+        private int m_HOF_PuntsInside20;
+        [ProtoMember(74, IsRequired = false)]
+        private bool _DisableHiddenScores;
+        [ProtoMember(75, IsRequired = false)]
+        private bool _DisallowTeamsExceedCapForExtensions;
+        [ProtoMember(76, IsRequired = false)]
+        private int _PenaltyForDroppingPlayer;
+        [ProtoMember(77, IsRequired = false)]
+        private Enums.OvertimeFormat _LeagueOvertimeFormat;
+        [ProtoMember(78, IsRequired = false)]
+        private Enums.OvertimeFormat _LeaguePlayoffOvertimeFormat;
+        [ProtoMember(79, IsRequired = false)]
+        private Top10Records _LeagueTop10Records;
+        [ProtoMember(81, IsRequired = false)]
+        private string _LeagueNewspaperName;
+        [ProtoMember(82, IsRequired = false)]
+        private int _TradeDeadlineWeek;
+        [ProtoMember(84, IsRequired = false)]
+        private string _ChampionshipGameName;
+        [ProtoMember(85, IsRequired = false)]
+        private bool _DisableCustomPlaybooks;
+        [ProtoMember(86, IsRequired = false)]
+        private Team _NFCProBowlTeam;
+        [ProtoMember(87, IsRequired = false)]
+        private Team _AFCProBowlTeam;
+        [ProtoMember(88, IsRequired = false)]
+        private Enums.RatingMethod _PlayerRatingMethod;
+        [ProtoMember(89, IsRequired = false)]
+        private bool _ReseedPlayoffs;
+        [ProtoMember(90, IsRequired = false)]
+        private Enums.PlayerImportType _PlayerImportType;
+        [ProtoMember(91, IsRequired = false)]
+        private double m_MaxSalaryDraft;
+        /// <summary>
+        /// This is nullable, so "not set" (null, which is not written) can be told apart from an
+        /// explicit zero preseason games.
+        /// </summary>
+        [ProtoMember(92,IsRequired=false)]
+        private int? _NumberOfPreseasonGames;
+        [ProtoMember(94, IsRequired = false)]
+        private bool _DisableChampionshipGame;
+        [ProtoMember(95, IsRequired = false)]
+        private string _CustomCSS;
+        [ProtoMember(96, IsRequired = false)]
+        private string _PlayerBubbleText;
+        [ProtoMember(97, IsRequired = false)]
+        private string _ForumLink;
+        [ProtoMember(98, IsRequired = false)]
+        private bool _EnableStrictCap;
+        [ProtoMember(107, IsRequired = false)]
+        private int m_RushingModifier;
+        [ProtoMember(108, IsRequired = false)]
+        private int m_PassingModifier;
+        [ProtoMember(112, IsRequired = false)]
+        private bool m_UnlockDepthChart;
+        [ProtoMember(113, IsRequired = false)]
+        private bool m_NewXPRules;
+        [ProtoMember(114, IsRequired = false)]
+        private int lastcoachid;
+
+        /// <summary>
+        /// This is the highest field number used so far. A new setting needs a number that no field
+        /// here has taken.
+        /// </summary>
+        [ProtoMember(120, IsRequired = false)]
+        private int _PlayoffRound;
+    }
+}
