@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using VELTAZA;
-using VELTAZA.Enums;
+using FantasyFootball;
+using FantasyFootball.Enums;
 
 public static partial class PlayResolver
 {

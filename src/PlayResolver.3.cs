@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using System;
 using System.Linq;
-using VELTAZA;
-using VELTAZA.Enums;
-using VELTAZA.Libraries;
-using Action = VELTAZA.Action;
+using FantasyFootball;
+using FantasyFootball.Enums;
+using FantasyFootball.Libraries;
+using Action = FantasyFootball.Action;
 
 public static partial class PlayResolver
 {

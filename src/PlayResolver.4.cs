@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using VELTAZA;
-using VELTAZA.Libraries;
-using VELTAZA.Enums;
-using Action = VELTAZA.Action;
+using FantasyFootball;
+using FantasyFootball.Libraries;
+using FantasyFootball.Enums;
+using Action = FantasyFootball.Action;
 
 public static partial class PlayResolver
 {

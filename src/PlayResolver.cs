@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using VELTAZA;
-using VELTAZA.Enums;
+using FantasyFootball;
+using FantasyFootball.Enums;
 
 public static partial class PlayResolver
 {
@@ -201,7 +201,7 @@ public static partial class PlayResolver
         // Games that must produce a winner take their overtime format from obo().
         if (game.HomeScore == game.AwayScore && MustResolveTie)
         {
-            if (Competition.GameSession.obo() == VELTAZA.Enums.OvertimeFormat.SuddenDeath)
+            if (Competition.GameSession.obo() == OvertimeFormat.SuddenDeath)
             {
                 // Each pass is a new extra period. This loop never exits while the scores are
                 // level.
@@ -269,7 +269,7 @@ public static partial class PlayResolver
                     }
                 }
             }
-            if (Competition.GameSession.obo() == VELTAZA.Enums.OvertimeFormat.ModifiedSuddenDeath)
+            if (Competition.GameSession.obo() == OvertimeFormat.ModifiedSuddenDeath)
             {
                 // The state starts with the window open and unarmed. Open lasts while the starting
                 // team has the ball. Armed follows a margin of exactly 3 when the other side takes
@@ -397,7 +397,7 @@ public static partial class PlayResolver
                     }
                 }
             }
-            if (Competition.GameSession.obo() == VELTAZA.Enums.OvertimeFormat.UnlimitedExtraQuarters)
+            if (Competition.GameSession.obo() == OvertimeFormat.UnlimitedExtraQuarters)
             {
                 while (game.HomeScore == game.AwayScore)
                 {
@@ -476,7 +476,7 @@ public static partial class PlayResolver
         // standing.
         if (game.HomeScore == game.AwayScore && !MustResolveTie)
         {
-            if (Competition.GameSession.obm() == VELTAZA.Enums.OvertimeFormat.OneExtraQuarter && game.HomeScore == game.AwayScore)
+            if (Competition.GameSession.obm() == OvertimeFormat.OneExtraQuarter && game.HomeScore == game.AwayScore)
             {
                 PlayClock = 15 * 60;
                 PlayClockReset = 15 * 60;
@@ -540,7 +540,7 @@ public static partial class PlayResolver
                 }
             }
             // Same loop as the SuddenDeath branch above, but selected through obm().
-            if (Competition.GameSession.obm() == VELTAZA.Enums.OvertimeFormat.SuddenDeath)
+            if (Competition.GameSession.obm() == OvertimeFormat.SuddenDeath)
             {
                 while (game.HomeScore == game.AwayScore)
                 {
@@ -606,7 +606,7 @@ public static partial class PlayResolver
             }
             // Same window rules as the ModifiedSuddenDeath branch above, but selected through
             // obm().
-            if (Competition.GameSession.obm() == VELTAZA.Enums.OvertimeFormat.ModifiedSuddenDeath)
+            if (Competition.GameSession.obm() == OvertimeFormat.ModifiedSuddenDeath)
             {
                 OvertimeDecided = false;
                 ModifiedOvertimeOpen = true;
@@ -707,7 +707,7 @@ public static partial class PlayResolver
             }
             // Like the UnlimitedExtraQuarters branch above, every extra period is played to the
             // end, and the tie is checked only between periods.
-            if (Competition.GameSession.obm() == VELTAZA.Enums.OvertimeFormat.UnlimitedExtraQuarters)
+            if (Competition.GameSession.obm() == OvertimeFormat.UnlimitedExtraQuarters)
             {
                 while (game.HomeScore == game.AwayScore)
                 {

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using VELTAZA;
-using VELTAZA.Enums;
+using FantasyFootball;
+using FantasyFootball.Enums;
 
 public static partial class PlayResolver
 {

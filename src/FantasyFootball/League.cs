@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Xml.Serialization;
@@ -199,5 +201,110 @@ namespace FantasyFootball
         /// </summary>
         [ProtoMember(120, IsRequired = false)]
         private int _PlayoffRound;
+
+        [ProtoMember(121, IsRequired = false)]
+        private List<Team> teams = new List<Team>();
+        [ProtoMember(122, IsRequired = false)]
+        private List<Conference> conferences = new List<Conference>();
+        [ProtoMember(123, IsRequired = false)]
+        private List<Schedule> seasons = new List<Schedule>();
+        [ProtoMember(124, IsRequired = false)]
+        private int weekcount;
+
+        /// <summary>
+        /// The team counts of each conference's divisions in the layouts that the schedule
+        /// templates serve, with the games per team each template plays.
+        /// </summary>
+        public static readonly Dictionary<string, int[][]> Layouts = new Dictionary<string, int[][]>
+        {
+            { "18 teams, 14 games", new[] { new[] { 4, 5 }, new[] { 4, 5 }, new[] { 14 } } },
+            { "18 teams, 16 games", new[] { new[] { 4, 5 }, new[] { 4, 5 }, new[] { 16 } } },
+            { "25 teams, 14 games", new[] { new[] { 4, 4, 4, 4 }, new[] { 5, 4 }, new[] { 14 } } },
+            { "28 teams, 14 games", new[] { new[] { 5, 5, 4 }, new[] { 5, 4, 5 }, new[] { 14 } } },
+            { "28 teams, 16 games", new[] { new[] { 5, 5, 4 }, new[] { 5, 4, 5 }, new[] { 16 } } },
+            { "31 teams, 16 games", new[] { new[] { 5, 5, 5 }, new[] { 6, 5, 5 }, new[] { 16 } } },
+            { "36 teams, 18 games", new[] { new[] { 6, 6, 6 }, new[] { 6, 6, 6 }, new[] { 18 } } },
+        };
+
+        private static readonly string[] Cities =
+        {
+            "Ashford", "Brookville", "Cedar Falls", "Dunmore", "Eastport", "Fairview", "Glenwood", "Harbor City",
+            "Ironton", "Jasper", "Kingsley", "Lakeside", "Millbrook", "Northgate", "Oakridge", "Pinehurst", "Queensbury",
+            "Riverton", "Stonebridge", "Twin Oaks", "Union City", "Vale", "Westfield", "Yorktown", "Zephyr Hills",
+            "Bayside", "Clearwater", "Dover", "Elmhurst", "Franklin", "Greenville", "Hillcrest", "Ivy Bend", "Juniper",
+            "Kent", "Lowell"
+        };
+        private static readonly string[] Mascots =
+        {
+            "Bears", "Hawks", "Wolves", "Bulls", "Eagles", "Lions", "Rams", "Sharks", "Storm", "Titans", "Vipers", "Comets"
+        };
+
+        /// <summary>
+        /// Starts a new league in one of the Layouts and makes it the session's league: two
+        /// conferences of divisions, teams with full rosters of generated players (team 1 run by
+        /// the user, the rest by the computer), and the first season's schedule.
+        /// </summary>
+        public static League CreateLeague(string layout)
+        {
+            var sizes = Layouts[layout];
+            var league = new League { leaguename = "League", currentseason = DateTime.Today.Year, m_DraftRounds = 7 };
+            Competition.GameSession = league;
+            for (int c = 0; c < 2; c++)
+            {
+                var conference = new Conference { ConferenceName = "Conference " + (c + 1) };
+                league.conferences.Add(conference);
+                for (int d = 0; d < sizes[c].Length; d++)
+                {
+                    var division = new Division { DivisionName = conference.ConferenceName + " Division " + (d + 1), ConferenceName = conference.ConferenceName };
+                    conference.Divs.Add(division);
+                    for (int t = 0; t < sizes[c][d]; t++)
+                    {
+                        int id = league.teams.Count + 1;
+                        var team = new Team
+                        {
+                            TeamID = id, City = Cities[id - 1], Mascot = Mascots[(id - 1) % Mascots.Length],
+                            Abbreviation = Cities[id - 1].Substring(0, 3).ToUpperInvariant() + id,
+                            Conference = conference.ConferenceName, Division = division.DivisionName,
+                            GamesPerSeason = sizes[2][0], CPURun = id != 1
+                        };
+                        foreach (Enums.Position position in Enum.GetValues(typeof(Enums.Position)))
+                            for (int n = 0; n < Draft.PositionMinimum(position); n++)
+                                team.Players.Add(new Player("Roster", league.currentseason) { Position = position, TeamID = id });
+                        league.teams.Add(team);
+                    }
+                }
+            }
+            league.seasons.Add(new Schedule(league.currentseason, league));
+            return league;
+        }
+
+        public int NewPlayerID() => ++lastplayerid;
+        public int NewGameID() => ++lastgameid;
+
+        public List<Team> Teams() => teams;
+        public IEnumerable<Team> GetTeams() => Teams();
+
+        /// <summary>The team with this id, or null.</summary>
+        public Team GetTeam(int teamId) => teams.FirstOrDefault(t => t.TeamID == teamId);
+
+        public List<Conference> GetConferences() => conferences;
+        public List<Conference> ofb() => GetConferences();
+        public List<Conference> Confs => GetConferences();
+
+        public int CurrentSeason() => currentseason;
+        public void CurrentSeason(int season) => currentseason = season;
+
+        /// <summary>Every season's schedule, oldest first.</summary>
+        public List<Schedule> LeagueSeasons() => seasons;
+
+        /// <summary>The current season's schedule.</summary>
+        public Schedule Schedule() => seasons.LastOrDefault();
+
+        /// <summary>The number of weeks of the schedule built last.</summary>
+        public int GetWeekCount() => weekcount;
+        public void SetWeekCount(int weeks) => weekcount = weeks;
+
+        public Enums.LeagueState GetLeagueState() => state;
+        public void SetLeagueState(Enums.LeagueState leagueState) => state = leagueState;
     }
 }

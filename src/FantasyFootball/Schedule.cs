@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using ProtoBuf;
 
 namespace FantasyFootball
 {
@@ -255,5 +257,136 @@ namespace FantasyFootball
             CreateSchedule(Lg, 14);
         }
         #endregion Methods 
+
+        #region Members
+
+        [ProtoMember(1)]
+        private int year;
+        [ProtoMember(2)]
+        private List<Game> weekGames;
+        [ProtoMember(3)]
+        private Game[] schedule;
+        [ProtoMember(4)]
+        private List<int> w1g1Home;
+        [ProtoMember(5)]
+        private List<int> w1g1Away;
+        [ProtoMember(6)]
+        private List<int> w1g2Home;
+        [ProtoMember(7)]
+        private List<int> w1g2Away;
+
+        public Schedule()
+        {
+        }
+
+        /// <summary>
+        /// The regular season of the given year, from the template that serves the league's
+        /// division sizes and its teams' games per season.
+        /// </summary>
+        public Schedule(int season, League league)
+        {
+            var sizes = string.Join("/", league.GetConferences().Select(c => string.Join(",", c.GetDivisions().Select(d => DivisionTeams(league, d).Count))));
+            switch (sizes + " " + league.Teams()[0].GamesPerSeason)
+            {
+                case "5,5,4/5,4,5 14": BuildSchedule(season, league); break;
+                case "5,5,4/5,4,5 16": GenerateSchedule2(season, league); break;
+                case "5,5,5/6,5,5 16": GenerateSchedule(season, league); break;
+                case "4,5/4,5 14": BuildScheduleFourteenRounds(season, league); break;
+                case "4,5/4,5 16": BuildScheduleSixteenRounds(season, league); break;
+                case "4,4,4,4/5,4 14": GenerateFixtures(season, league); break;
+                case "6,6,6/6,6,6 18": BuildSchedule2(season, league); break;
+                default: throw new ArgumentException("No schedule template serves divisions of " + sizes);
+            }
+        }
+
+        public int Year { get => year; set => year = value; }
+        public void SetSeason(int season) => year = season;
+        public void qqa(int season) => SetSeason(season);
+
+        public List<Game> Games { get => weekGames; set => weekGames = value; }
+        public List<Game> GetGames() => weekGames;
+        public void SetGames(List<Game> games) => weekGames = games;
+        public List<Game> qqb() => GetGames();
+        public void qqc(List<Game> games) => SetGames(games);
+
+        /// <summary>The playoff games; slots stay null until a game is set.</summary>
+        public Game[] PlayoffGames { get => schedule; set => schedule = value; }
+        public void SetPlayoffGames(Game[] games) => schedule = games;
+        public void qqi(Game[] games) => SetPlayoffGames(games);
+        public Game[] PendingGames() => schedule;
+
+        public void SetTrackingListOne(List<int> list) => w1g1Home = list;
+        public void SetTrackingListTwo(List<int> list) => w1g1Away = list;
+        public void SetTrackingListThree(List<int> list) => w1g2Home = list;
+        public void SetTrackingListFour(List<int> list) => w1g2Away = list;
+        public void qri(List<int> list) => SetTrackingListOne(list);
+        public void qrk(List<int> list) => SetTrackingListTwo(list);
+        public void qrm(List<int> list) => SetTrackingListThree(list);
+        public void qro(List<int> list) => SetTrackingListFour(list);
+        public List<int> CFCCupGamesPerWeek { get => w1g1Home; set => w1g1Home = value; }
+        public List<int> CFCQuarterFinals { get => w1g1Away; set => w1g1Away = value; }
+        public List<int> CFCSemiFinals { get => w1g2Home; set => w1g2Home = value; }
+        public List<int> CFCFinal { get => w1g2Away; set => w1g2Away = value; }
+
+        private static List<Team> DivisionTeams(League league, Division division)
+        {
+            return league.Teams().Where(t => t.Conference == division.ConferenceName && t.Division == division.DivisionName).OrderBy(t => t.TeamID).ToList();
+        }
+
+        /// <summary>The team in the given 1-based slot of a division, the teams taken in id order.</summary>
+        public Team GetTeam(Division division, int slot) => DivisionTeams(Competition.GameSession, division)[slot - 1];
+        public Team qox(Division division, int slot) => GetTeam(division, slot);
+        public Team GetTeamByDivAndName(Division division, int slot) => GetTeam(division, slot);
+
+        /// <summary>
+        /// Finishes a built table: every team of the league plays gamesPerTeam games a season, and
+        /// the league's week count becomes the table's highest week.
+        /// </summary>
+        public void CreateSchedule(League league, int gamesPerTeam)
+        {
+            foreach (var team in league.Teams())
+                team.GamesPerSeason = gamesPerTeam;
+            league.SetWeekCount(weekGames.Max(g => g.WeekNumber));
+        }
+
+        public void AssignTeams(League league, int gamesPerTeam) => CreateSchedule(league, gamesPerTeam);
+        public void qpg(League league, int gamesPerTeam) => CreateSchedule(league, gamesPerTeam);
+        public void PopulateData(League league, int gamesPerTeam) => CreateSchedule(league, gamesPerTeam);
+
+        /// <summary>The meetings of the same two teams, in week order.</summary>
+        private IEnumerable<List<Game>> Rematches()
+        {
+            return weekGames.GroupBy(g => Math.Min(g.HomeTeamID, g.AwayTeamID) * 1000 + Math.Max(g.HomeTeamID, g.AwayTeamID))
+                .Select(g => g.OrderBy(x => x.WeekNumber).ToList()).Where(g => g.Count > 1);
+        }
+
+        /// <summary>True when no two teams meet again within fewer than minimumGap weeks.</summary>
+        public bool IsBalanced(int minimumGap)
+        {
+            return Rematches().All(m => m.Zip(m.Skip(1), (a, b) => b.WeekNumber - a.WeekNumber).All(gap => gap >= minimumGap));
+        }
+
+        /// <summary>
+        /// Moves the week of the closest rematch to a random week, trading places with it. False
+        /// when there is no rematch to move.
+        /// </summary>
+        public bool Rebalance()
+        {
+            var closest = Rematches().SelectMany(m => m.Zip(m.Skip(1), (a, b) => new { Gap = b.WeekNumber - a.WeekNumber, Game = b }))
+                .OrderBy(x => x.Gap).FirstOrDefault();
+            if (closest == null)
+                return false;
+            int from = closest.Game.WeekNumber, to = ArrayFactory.RandomBetween(1, weekGames.Max(g => g.WeekNumber));
+            foreach (var game in weekGames)
+            {
+                if (game.WeekNumber == from)
+                    game.WeekNumber = to;
+                else if (game.WeekNumber == to)
+                    game.WeekNumber = from;
+            }
+            return true;
+        }
+
+        #endregion Members
     }
 }

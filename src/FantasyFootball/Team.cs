@@ -158,5 +158,21 @@ namespace FantasyFootball
         private string _weatherModel;
         [ProtoMember(108)]
         private Guid lastprocessedkey;
+
+        [ProtoMember(109, DataFormat = DataFormat.Group)]
+        private List<Player> _Players = new List<Player>();
+
+        public int TeamID { get => teamid; set => teamid = value; }
+        public string City { get => city; set => city = value; }
+        public string Mascot { get => mascot; set => mascot = value; }
+        public string Abbreviation { get => abbreviation; set => abbreviation = value; }
+        public string TeamName => city + " " + mascot;
+        public string Conference { get => conference; set => conference = value; }
+        public string Division { get => division; set => division = value; }
+        /// <summary>The number of regular-season games each team plays.</summary>
+        public int GamesPerSeason { get => numgames; set => numgames = value; }
+        public bool CPURun { get => cpurun; set => cpurun = value; }
+        /// <summary>The roster.</summary>
+        public List<Player> Players => _Players;
     }
 }

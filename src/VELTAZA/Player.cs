@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 
-namespace VELTAZA
+namespace FantasyFootball
 {
     public partial class Player
     {

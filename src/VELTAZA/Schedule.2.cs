@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using ProtoBuf;
 
-namespace VELTAZA
+namespace FantasyFootball
 {
     public sealed partial class Schedule
     {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace VELTAZA
+namespace FantasyFootball
 {
     public sealed partial class Schedule
     {

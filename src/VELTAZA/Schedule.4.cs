@@ -2,7 +2,7 @@ using ProtoBuf;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
-namespace VELTAZA
+namespace FantasyFootball
 {
     public sealed partial class Schedule
     {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Data.OleDb;
 
-namespace VELTAZA
+namespace FantasyFootball
 {
     #region SCHEDULE DATA STRUCTURES
 

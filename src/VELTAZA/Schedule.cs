@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 
-namespace VELTAZA
+namespace FantasyFootball
 {
     [Serializable]
     [ProtoContract]

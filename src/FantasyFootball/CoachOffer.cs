@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace FantasyFootball
+{
+    [ProtoContract]
+    public class CoachOffer
+    {
+        [ProtoMember(1)]
+        public int CoachID;
+    }
+}

@@ -1,0 +1,12 @@
+namespace FantasyFootball
+{
+    /// <summary>
+    /// What the running program has open: the current league and the main window.
+    /// </summary>
+    public static class Competition
+    {
+        public static League GameSession;
+
+        public static frmMain drr;
+    }
+}

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace FantasyFootball
+{
+    [ProtoContract]
+    public class Conference
+    {
+        [ProtoMember(1)]
+        public string ConferenceName;
+        [ProtoMember(2)]
+        public List<Division> Divs = new List<Division>();
+
+        public string GetConferenceName() => ConferenceName;
+
+        /// <summary>The divisions, in the same order on every call.</summary>
+        public List<Division> GetDivisions() => Divs;
+
+        public List<Division> mfb() => GetDivisions();
+    }
+}

@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ProtoBuf;
+
+namespace FantasyFootball
+{
+    /// <summary>
+    /// A player: who he is, his ratings, his contract and his statistics.
+    /// </summary>
+    [ProtoContract]
+    public partial class Player
+    {
+        private static readonly string[] FirstNames =
+        {
+            "Aaron", "Ben", "Carl", "Dan", "Eli", "Frank", "Gus", "Hank", "Ian", "Jack", "Kurt", "Leo", "Matt", "Nate",
+            "Owen", "Pete", "Quinn", "Ray", "Sam", "Tom", "Vic", "Walt", "Zach", "Luke", "Mark", "Joe", "Bill", "Ted"
+        };
+        private static readonly string[] LastNames =
+        {
+            "Adams", "Baker", "Clark", "Davis", "Evans", "Foster", "Grant", "Hill", "Irwin", "Jones", "King", "Lewis",
+            "Moore", "Nolan", "Owens", "Parker", "Reed", "Smith", "Turner", "Walker", "Young", "Brooks", "Carter",
+            "Dixon", "Ellis", "Fisher", "Gray", "Hayes", "Jensen", "Knox", "Long", "Mason", "Price", "Ross", "Stone"
+        };
+        private static readonly string[] Colleges =
+        {
+            "State", "Tech", "North", "South", "Central", "Western", "Eastern", "Coastal", "Valley", "Mountain"
+        };
+
+        [ProtoMember(1)]
+        public int PlayerID;
+        [ProtoMember(2)]
+        public string FirstName;
+        [ProtoMember(3)]
+        public string LastName;
+        [ProtoMember(4)]
+        public Enums.Position Position;
+        [ProtoMember(5)]
+        public int Age;
+        [ProtoMember(6)]
+        public int Experience;
+        [ProtoMember(7)]
+        public string College;
+        [ProtoMember(8)]
+        public int TeamID;
+        [ProtoMember(9)]
+        public int Speed;
+        [ProtoMember(10)]
+        public int Blocking;
+        [ProtoMember(11)]
+        public int Tackling;
+        [ProtoMember(12)]
+        public Attributes Attributes = new Attributes();
+        [ProtoMember(13)]
+        public Personality Personality = new Personality();
+        [ProtoMember(14)]
+        public Enums.PlayerTraits PlayerTraits;
+        [ProtoMember(15)]
+        public double Salary;
+        [ProtoMember(16)]
+        public int ContractYears;
+        [ProtoMember(17)]
+        public int DraftRound;
+        [ProtoMember(18)]
+        public PlayerStats SeasonStats;
+        [ProtoMember(19)]
+        public PlayerStats PlayoffStats;
+        [ProtoMember(20)]
+        public PlayerStats CareerStats = new PlayerStats();
+        [ProtoMember(21)]
+        public PlayerStats CareerPlayoffStats = new PlayerStats();
+        [ProtoMember(22)]
+        public List<PlayerStats> StatsCollection = new List<PlayerStats>();
+        [ProtoMember(23)]
+        public List<Message> Messages = new List<Message>();
+
+        /// <summary>This game's statistics.</summary>
+        public PlayerStats GameStats = new PlayerStats();
+
+        public Player()
+        {
+        }
+
+        /// <summary>
+        /// A generated player with a new id, a name, a position, an age and ratings. The label says
+        /// where he comes from: a "Draft Class" player is a rookie, anyone else a veteran.
+        /// </summary>
+        public Player(string label, int season)
+        {
+            PlayerID = Competition.GameSession.NewPlayerID();
+            FirstName = FirstNames[ArrayFactory.RandomInt(0, FirstNames.Length - 1)];
+            LastName = LastNames[ArrayFactory.RandomInt(0, LastNames.Length - 1)];
+            College = Colleges[ArrayFactory.RandomInt(0, Colleges.Length - 1)];
+            var positions = Enum.GetValues(typeof(Enums.Position)).Cast<Enums.Position>()
+                .SelectMany(p => Enumerable.Repeat(p, Draft.PositionMinimum(p))).ToList();
+            Position = positions[ArrayFactory.RandomInt(0, positions.Count - 1)];
+            Age = label == "Draft Class" ? ArrayFactory.RandomInt(21, 23) : ArrayFactory.RandomInt(22, 33);
+            Experience = label == "Draft Class" ? 0 : Age - 22;
+            Speed = ArrayFactory.RandomInt(40, 95);
+            Blocking = ArrayFactory.RandomInt(40, 95);
+            Tackling = ArrayFactory.RandomInt(40, 95);
+            Attributes.Intelligence = ArrayFactory.RandomInt(40, 95);
+            Attributes.Agility = ArrayFactory.RandomInt(40, 95);
+            Attributes.Hands = ArrayFactory.RandomInt(40, 95);
+            Attributes.Endurance = ArrayFactory.RandomInt(40, 95);
+            Attributes.Strength = ArrayFactory.RandomInt(40, 95);
+            Personality.Morale = ArrayFactory.RandomInt(50, 99);
+            Personality.Leadership = ArrayFactory.RandomInt(1, 99);
+            Personality.Competitiveness = ArrayFactory.RandomInt(1, 99);
+            Personality.Loyalty = ArrayFactory.RandomInt(1, 99);
+            Personality.Money = ArrayFactory.RandomInt(1, 99);
+            Personality.Security = ArrayFactory.RandomInt(1, 99);
+            SeasonStats = new PlayerStats(season);
+            PlayoffStats = new PlayerStats(season);
+        }
+
+        public string FullName => FirstName + " " + LastName;
+        public string PlayerName => FullName;
+        public string ShortName => FirstName.Substring(0, 1) + ". " + LastName;
+        public string FullNameWithPosition => Position + " " + FullName;
+        public int Agility => Attributes.Agility;
+        public int Intelligence => Attributes.Intelligence;
+        public int Endurance => Attributes.Endurance;
+
+        /// <summary>His team, or null for a free agent.</summary>
+        public Team Team => Competition.GameSession?.GetTeam(TeamID);
+        public string TeamAbbreviation => Team?.Abbreviation ?? string.Empty;
+
+        /// <summary>His rating, 0 to 100, from the ratings that count at his position.</summary>
+        public int AbsolutePlayerRating
+        {
+            get
+            {
+                var a = Attributes;
+                switch (Position)
+                {
+                    case Enums.Position.QB: return (a.Intelligence + a.Hands + a.Strength) / 3;
+                    case Enums.Position.RB: case Enums.Position.FB: return (Speed + a.Agility + a.Strength) / 3;
+                    case Enums.Position.WR: return (Speed + a.Hands + a.Agility) / 3;
+                    case Enums.Position.TE: return (a.Hands + Blocking + a.Strength) / 3;
+                    case Enums.Position.T: case Enums.Position.G: case Enums.Position.C: return (Blocking + a.Strength) / 2;
+                    case Enums.Position.DE: case Enums.Position.DT: return (Tackling + a.Strength + Speed) / 3;
+                    case Enums.Position.LB: return (Tackling + Speed + a.Intelligence) / 3;
+                    case Enums.Position.K: case Enums.Position.P: return (a.Strength + a.Intelligence) / 2;
+                    default: return (Speed + a.Agility + a.Hands) / 3;
+                }
+            }
+        }
+
+        /// <summary>What he is worth to a team: his rating, more while he is young and less as he ages.</summary>
+        public int PlayerValue => AbsolutePlayerRating + (Age < 26 ? 5 : Age > 30 ? -5 : 0);
+    }
+}
