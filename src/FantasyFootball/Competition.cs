@@ -3,7 +3,7 @@ namespace FantasyFootball
     /// <summary>
     /// What the running program has open: the current league and the main window.
     /// </summary>
-    public static class Competition
+    public static partial class Competition
     {
         public static League GameSession;
 

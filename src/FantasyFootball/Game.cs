@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace FantasyFootball
@@ -25,8 +26,24 @@ namespace FantasyFootball
         [ProtoMember(8)]
         public bool Simmed;
 
+        [ProtoMember(9)]
+        public Enums.PlayoffGameType PlayoffGameType;
+        [ProtoMember(10)]
+        public bool Overtime;
+        [ProtoMember(11)]
+        public int OffensivePlayerOfTheGame;
+        [ProtoMember(12)]
+        public int DefensivePlayerOfTheGame;
+        [ProtoMember(13)]
+        public List<PlayData> GamePlayData = new List<PlayData>();
+
         public Team HomeTeam;
         public Team AwayTeam;
+        /// <summary>The team with the ball, and the other one.</summary>
+        public Team OffensiveTeam;
+        public Team DefensiveTeam;
+        public int HomeTimeOuts;
+        public int AwayTimeOuts;
 
         private Game()
         {

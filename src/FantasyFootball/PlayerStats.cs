@@ -155,6 +155,48 @@ namespace FantasyFootball
         [ProtoMember(72)]
         public int PenaltyYards;
 
+        [ProtoMember(73)]
+        public int Fumbles;
+        [ProtoMember(74)]
+        public int PlayerOfGame;
+        [ProtoMember(75)]
+        public int Wins;
+        [ProtoMember(76)]
+        public int Losses;
+        [ProtoMember(77)]
+        public int Ties;
+        [ProtoMember(78)]
+        public int Championships;
+        [ProtoMember(79)]
+        public int WCWins;
+        [ProtoMember(80)]
+        public int WCLosses;
+        [ProtoMember(81)]
+        public int DCWins;
+        [ProtoMember(82)]
+        public int DCLosses;
+        [ProtoMember(83)]
+        public int CCWins;
+        [ProtoMember(84)]
+        public int CCLosses;
+        [ProtoMember(85)]
+        public int SBWins;
+        [ProtoMember(86)]
+        public int SBLosses;
+        [ProtoMember(87)]
+        public int MadePlayoffs;
+        [ProtoMember(88)]
+        public int PassingYardsAgainst;
+        [ProtoMember(89)]
+        public int RushingYardsAgainst;
+        [ProtoMember(90)]
+        public int PointsFor;
+        [ProtoMember(91)]
+        public int PointsAgainst;
+        /// <summary>The seasons of his championships, one after another.</summary>
+        [ProtoMember(92)]
+        public string Championships_Years = string.Empty;
+
         public PlayerStats()
         {
         }
