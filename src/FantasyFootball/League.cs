@@ -210,6 +210,22 @@ namespace FantasyFootball
         private List<Schedule> seasons = new List<Schedule>();
         [ProtoMember(124, IsRequired = false)]
         private int weekcount;
+        [ProtoMember(125, IsRequired = false)]
+        private double m_SalaryCap = 200000000;
+        [ProtoMember(126, IsRequired = false)]
+        private double m_MaximumSalary = 20000000;
+        [ProtoMember(127, IsRequired = false)]
+        private double m_MinimumSalary = 500000;
+        [ProtoMember(128, IsRequired = false)]
+        private bool m_UsePersonalities = true;
+        [ProtoMember(129, IsRequired = false)]
+        private List<Player> freeagents = new List<Player>();
+        [ProtoMember(130, IsRequired = false, DataFormat = DataFormat.Group)]
+        private List<NewsMessage> newsarticles = new List<NewsMessage>();
+        [ProtoMember(131, IsRequired = false)]
+        private List<Player> retiredplayers = new List<Player>();
+        [ProtoMember(132, IsRequired = false)]
+        private List<Player> draftableplayers = new List<Player>();
 
         /// <summary>
         /// The team counts of each conference's divisions in the layouts that the schedule
@@ -268,8 +284,12 @@ namespace FantasyFootball
                             GamesPerSeason = sizes[2][0], CPURun = id != 1
                         };
                         foreach (Enums.Position position in Enum.GetValues(typeof(Enums.Position)))
-                            for (int n = 0; n < Draft.PositionMinimum(position); n++)
-                                team.Players.Add(new Player("Roster", league.currentseason) { Position = position, TeamID = id });
+                            for (int n = 0; n < FantasyFootball.Draft.PositionMinimum(position); n++)
+                            {
+                                var player = new Player("Roster", league.currentseason) { Position = position, TeamID = id, ContractYears = ArrayFactory.RandomInt(1, 4) };
+                                player.Salary = Player.GetNegotiatedSalary(player, false);
+                                team.Players.Add(player);
+                            }
                         league.teams.Add(team);
                     }
                 }
@@ -306,5 +326,41 @@ namespace FantasyFootball
 
         public Enums.LeagueState GetLeagueState() => state;
         public void SetLeagueState(Enums.LeagueState leagueState) => state = leagueState;
+
+        public int oiu() => CurrentSeason();
+        public int GetLeagueYear() => CurrentSeason();
+        public void ojo(Enums.LeagueState leagueState) => SetLeagueState(leagueState);
+        public Team oha(int teamId) => GetTeam(teamId);
+
+        /// <summary>The free-agent pool.</summary>
+        public List<Player> FreeAgents() => freeagents;
+        public List<Player> GetPlayers() => FreeAgents();
+
+        /// <summary>The league's news; never null.</summary>
+        public List<NewsMessage> NewsArticles() => newsarticles;
+        public List<NewsMessage> GetNewsMessages() => NewsArticles();
+        public List<NewsMessage> nzo() => NewsArticles();
+
+        public List<Player> RetiredPlayers() => retiredplayers;
+        public List<Player> DraftablePlayers() => draftableplayers;
+        public void SetDraftablePlayersList(List<Player> players) => draftableplayers = players;
+        public int NumberOfDraftRounds() => m_DraftRounds;
+        public void Draft(Draft draft) => m_CurrentDraft = draft;
+        public Enums.RatingMethod RatingMethod() => _PlayerRatingMethod;
+        public Enums.PlayerImportType PlayerImportType() => _PlayerImportType;
+
+        public double SalaryCap() => m_SalaryCap;
+        public double MaximumSalary() => m_MaximumSalary;
+        public double Player_GetMaximumSalary() => MaximumSalary();
+
+        /// <summary>The least a player may be paid: the league minimum, more with each season played, up to ten.</summary>
+        public double MinimumSalary(Player player) => m_MinimumSalary * (1 + 0.1 * Math.Min(10, player.Experience));
+        public double Player_GetMinimumSalary(Player player) => MinimumSalary(player);
+
+        /// <summary>Whether players' personalities (morale, money, security) play a part.</summary>
+        public bool UsePersonalities() => m_UsePersonalities;
+        public bool PersonalitiesEnabled() => UsePersonalities();
+        public bool oja() => UsePersonalities();
+        public bool IsSuperstarDifficulty() => UsePersonalities();
     }
 }

@@ -161,6 +161,12 @@ namespace FantasyFootball
 
         [ProtoMember(109, DataFormat = DataFormat.Group)]
         private List<Player> _Players = new List<Player>();
+        [ProtoMember(110, DataFormat = DataFormat.Group)]
+        private List<Message> _Messages = new List<Message>();
+        [ProtoMember(111, DataFormat = DataFormat.Group)]
+        private List<ContractBid> _ContractBids = new List<ContractBid>();
+        [ProtoMember(112)]
+        private bool _Active = true;
 
         public int TeamID { get => teamid; set => teamid = value; }
         public string City { get => city; set => city = value; }
@@ -174,5 +180,23 @@ namespace FantasyFootball
         public bool CPURun { get => cpurun; set => cpurun = value; }
         /// <summary>The roster.</summary>
         public List<Player> Players => _Players;
+        public List<Message> Messages => _Messages;
+        public List<ContractBid> ContractBids => _ContractBids;
+        public bool Active { get => _Active; set => _Active = value; }
+        public PlayerStats SeasonStats { get => seasonstats; set => seasonstats = value; }
+        public PlayerStats PlayoffStats { get => playoffstats; set => playoffstats = value; }
+        public Records Records { get => m_Records; set => m_Records = value; }
+        public List<NewsMessage> NewsArticles { get => _NewsArticles; set => _NewsArticles = value; }
+        public bool CallPlays { get => _CallPlays; set => _CallPlays = value; }
+        public int StrategyPrimaryReceiver { get => _StrategyPrimaryReceiver; set => _StrategyPrimaryReceiver = value; }
+        public int FanApproval { get => m_FanApproval; set => m_FanApproval = value; }
+        public int Bandwagon { get => m_Bandwagon; set => m_Bandwagon = value; }
+        public TeamStaff TeamStaff { get => _TeamStaff; set => _TeamStaff = value; }
+
+        /// <summary>Dead cap: the salary of released players still owed, this season first, seven seasons.</summary>
+        public double[] CutSalaries { get => _CutSalaries ?? (_CutSalaries = new double[7]); set => _CutSalaries = value; }
+
+        /// <summary>The cap room: the league's cap less the roster's salaries and this season's dead cap.</summary>
+        public double SalaryRemaining => Competition.GameSession.SalaryCap() - _Players.Sum(p => p.Salary) - CutSalaries[0];
     }
 }
