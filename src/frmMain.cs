@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Newtonsoft.Json;
 
 namespace FantasyFootball
 {
@@ -26,6 +27,9 @@ namespace FantasyFootball
             foreach (var layout in League.Layouts.Keys)
                 newLeague.DropDownItems.Add(layout, null, (s, e) => NewLeague(layout));
             league.DropDownItems.Add(newLeague);
+            var reports = Menu("Reports");
+            reports.DropDownItems.Add("Boxscore", null, (s, e) => ShowBoxscore());
+            reports.DropDownItems.Add("Career Stats", null, (s, e) => ShowCareerStats());
             Controls.Add(Grid);
             Controls.Add(TextView);
             Controls.Add(Menus);
@@ -39,6 +43,32 @@ namespace FantasyFootball
             var menu = new ToolStripMenuItem(name);
             Menus.Items.Add(menu);
             return menu;
+        }
+
+        /// <summary>The top menu of that name, added when there is none yet.</summary>
+        public new ToolStripMenuItem Menu(string name)
+        {
+            return Menus.Items.OfType<ToolStripMenuItem>().FirstOrDefault(m => m.Text == name) ?? AddMenu(name);
+        }
+
+        /// <summary>The boxscore of the last game played, one group of lines per kind.</summary>
+        public void ShowBoxscore()
+        {
+            var game = Competition.GameSession.Schedule().GetGames().Where(g => g.Simmed).OrderBy(g => g.WeekNumber).LastOrDefault();
+            if (game == null)
+            {
+                ShowText("No game has been played yet.");
+                return;
+            }
+            ShowText("Week " + game.WeekNumber + ": " + game.HomeTeam.TeamName + " " + game.HomeScore + ", " + game.AwayTeam.TeamName + " " + game.AwayScore + Environment.NewLine +
+                JsonConvert.SerializeObject(new { game.BoxscorePassing, game.BoxscoreRushing, game.BoxscoreReceiving, game.BoxscoreKicking, game.BoxscorePunting, game.BoxscoreSpecialTeams, game.BoxscoreOther }, Formatting.Indented));
+        }
+
+        /// <summary>The career page of the user's team's player with the most games.</summary>
+        public void ShowCareerStats()
+        {
+            var player = Competition.GameSession.Teams().First(t => !t.CPURun).Players.OrderByDescending(p => p.CareerStats.Games).First();
+            ShowText(player.FullNameWithPosition + Environment.NewLine + player.CareerStatsPage(false));
         }
 
         public void NewLeague(string layout)

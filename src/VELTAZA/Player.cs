@@ -6,6 +6,26 @@ namespace FantasyFootball
 {
     public partial class Player
     {
+        /// <summary>His short name as a link to his page; from a page one folder down, the link goes up first.</summary>
+        public string ShortNameWithLink(bool fromSubfolder)
+        {
+            return "<a href=\"" + (fromSubfolder ? "../" : "") + "players/" + PlayerID + ".html\">" + ShortName + "</a>";
+        }
+
+        /// <summary>
+        /// His career page: a table of his seasons and career totals for each category he has
+        /// played in.
+        /// </summary>
+        public string CareerStatsPage(bool extendedHistory)
+        {
+            var builder = new StringBuilder();
+            foreach (int category in new[] { -702615332, -702615366, -702615380, -702615346, -702615536, -702615302, -702700750, -702700764 })
+            {
+                AppendCareerStats(builder, StringTable.iwi(category), extendedHistory, CareerStats, StatsCollection);
+            }
+            return builder.ToString();
+        }
+
         /// <summary>
         /// Appends to builder and always returns string.Empty. Each category's table is written
         /// only when the career totals show activity in it, so a player with none gets no empty
