@@ -26,6 +26,7 @@ namespace FantasyFootball
             foreach (var layout in League.Layouts.Keys)
                 newLeague.DropDownItems.Add(layout, null, (s, e) => NewLeague(layout));
             league.DropDownItems.Add(newLeague);
+            league.DropDownItems.Add("Advance To New Season", null, (s, e) => AdvanceToNewSeason());
             Controls.Add(Grid);
             Controls.Add(TextView);
             Controls.Add(Menus);
@@ -45,6 +46,19 @@ namespace FantasyFootball
         {
             League.CreateLeague(layout);
             gzd();
+        }
+
+        /// <summary>
+        /// Rolls the league into the next season and shows it with its schedule, then the user's
+        /// team's retirements and re-signings.
+        /// </summary>
+        public void AdvanceToNewSeason()
+        {
+            var league = Competition.GameSession;
+            league.AdvanceToNewSeason();
+            gzd();
+            MessageBox.Show(this, string.Join(Environment.NewLine, league.GetTeam(1).Messages.Select(m => m.Subject + ": " + m.Text)),
+                "Season " + league.CurrentSeason() + ": " + league.GetTeam(1).TeamName);
         }
 
         /// <summary>Refreshes the window: the current season's schedule.</summary>

@@ -6,6 +6,33 @@ namespace FantasyFootball
     [ProtoContract]
     public partial class Draft
     {
+        [ProtoMember(1)]
+        public int Rounds;
+        [ProtoMember(2)]
+        public string Name;
+        [ProtoMember(3)]
+        public int Season;
+
+        public Draft()
+        {
+        }
+
+        public Draft(int rounds, string name, int season)
+        {
+            Rounds = rounds;
+            Name = name;
+            Season = season;
+        }
+
+        /// <summary>
+        /// The draft class of a league of historical players: the players drafted in that season.
+        /// No historical player data comes with the program, so this stand-in refuses.
+        /// </summary>
+        public static void CreateHistoricalDraftClass(int season, bool first, bool second)
+        {
+            throw new System.NotSupportedException("No historical player data is included, so no historical draft class for " + season + " can be made.");
+        }
+
         /// <summary>The fewest players a roster carries at a position.</summary>
         public static int PositionMinimum(Enums.Position position)
         {

@@ -32,7 +32,7 @@ namespace FantasyFootball
                 team.NewsArticles = null;
             }
 
-            foreach (var item in this.Schedule().Games())
+            foreach (var item in this.Schedule().GetGames())
             {
                 // This pumps the Windows message queue so the form stays responsive. UI handlers
                 // can run while the league is only part way advanced.
@@ -85,7 +85,7 @@ namespace FantasyFootball
             }
 
             // This must follow the loops above, which iterate these collections.
-            this.Schedule().Games(null);
+            this.Schedule().SetGames(null);
             this.Schedule().PendingGames(null);
 
             // From here on, CurrentSeason() is the new season. The stats archived below belong to
@@ -451,7 +451,7 @@ namespace FantasyFootball
 
                                     plyr.Messages.Add(message2);
 
-                                    if (plyr.AbsolutePlayerRating > 80 && plyr.ResignSalary > (Competition.GameSession.MaximumSalary() * 0.6))
+                                    if (plyr.AbsolutePlayerRating > 80 && plyr.Salary > (Competition.GameSession.MaximumSalary() * 0.6))
                                     {
                                         var news = ArrayFactory.GetNewsMessage(Enums.NewsMessageType.BigExtension, plyr.Position);
 

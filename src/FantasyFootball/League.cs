@@ -263,7 +263,7 @@ namespace FantasyFootball
         public static League CreateLeague(string layout)
         {
             var sizes = Layouts[layout];
-            var league = new League { leaguename = "League", currentseason = DateTime.Today.Year, m_DraftRounds = 7 };
+            var league = new League { leaguename = "League", currentseason = DateTime.Today.Year, m_DraftRounds = 7, m_UseSalaryEngine = true };
             Competition.GameSession = league;
             for (int c = 0; c < 2; c++)
             {
@@ -362,5 +362,55 @@ namespace FantasyFootball
         public bool PersonalitiesEnabled() => UsePersonalities();
         public bool oja() => UsePersonalities();
         public bool IsSuperstarDifficulty() => UsePersonalities();
+
+        /// <summary>The computer's trade and waiver lists of the season; not saved.</summary>
+        private List<Player> aitradelist, aiwaiverlist;
+
+        public bool IsDireWolves() => leaguekey == Guid.Empty;
+        public void SetDireWolves(Guid key) => leaguekey = key;
+        public void SetAITradeList(List<Player> players) => aitradelist = players;
+        public void SetAIWaiverList(List<Player> players) => aiwaiverlist = players;
+
+        /// <summary>Sets the most recent week processed of the season: 0 before its first week.</summary>
+        public void Season(int week) => mostrecentweekprocessed = week;
+
+        /// <summary>Whether players have contracts that run out and are renewed.</summary>
+        public bool UsesContracts() => m_UseSalaryEngine;
+
+        /// <summary>The players under contract: every team's roster.</summary>
+        public IEnumerable<Player> PlayersForSale() => teams.SelectMany(t => t.Players);
+
+        /// <summary>
+        /// Gives the teams and their players empty statistics for the current season, playoffs
+        /// included, and zeroes the schedule's league-wide totals too when counters is set.
+        /// </summary>
+        public void ResetStatistics(bool counters)
+        {
+            foreach (var team in teams)
+            {
+                team.SeasonStats = new PlayerStats(currentseason) { Team = team.TeamID };
+                team.PlayoffStats = new PlayerStats(currentseason) { Team = team.TeamID };
+            }
+            foreach (var player in PlayersForSale())
+            {
+                player.SeasonStats = new PlayerStats(currentseason) { Team = player.TeamID };
+                player.PlayoffStats = new PlayerStats(currentseason) { Team = player.TeamID };
+            }
+            if (counters)
+                ResetStatisticCounters();
+        }
+
+        /// <summary>Whether career statistics reach one of the league's Hall of Fame marks; a mark of 0 is not set.</summary>
+        public bool ReachesHallOfFameMark(PlayerStats career)
+        {
+            var marks = new[]
+            {
+                m_HOF_PassingYards, career.PassingYards, m_HOF_RushingYards, career.RushingYards, m_HOF_ReceivingYards, career.ReceivingYards,
+                m_HOF_Catches, career.Catches, m_HOF_Tackles, career.Tackles, m_HOF_Sacks, career.Sacks, m_HOF_Interceptions, career.Interceptions,
+                m_HOF_Pancakes, career.Pancakes, m_HOF_PassTDs, career.PassingTouchdowns, m_HOF_RushTDs, career.RushingTouchdowns,
+                m_HOF_RecTDs, career.ReceivingTouchdowns, m_HOF_FGM, career.FGMade, m_HOF_XPM, career.XPMade, m_HOF_PuntsInside20, career.PuntsInside20
+            };
+            return Enumerable.Range(0, marks.Length / 2).Any(i => marks[2 * i] > 0 && marks[2 * i + 1] >= marks[2 * i]);
+        }
     }
 }

@@ -73,6 +73,28 @@ namespace FantasyFootball
         public List<PlayerStats> StatsCollection = new List<PlayerStats>();
         [ProtoMember(23)]
         public List<Message> Messages = new List<Message>();
+        /// <summary>A re-signing agreed for when his contract runs out.</summary>
+        [ProtoMember(24)]
+        public bool Resigned;
+        [ProtoMember(25)]
+        public double ResignSalary;
+        [ProtoMember(26)]
+        public int ResignContractYears;
+        [ProtoMember(27)]
+        public bool FranchiseTag;
+        [ProtoMember(28)]
+        public int PreviousTeamID;
+        [ProtoMember(29)]
+        public string InjuryDesc;
+        [ProtoMember(30)]
+        public int InjurySeverity;
+        [ProtoMember(31)]
+        public int RetiredSeason;
+        /// <summary>Whether he holds a league record.</summary>
+        [ProtoMember(32)]
+        public bool SetRecord;
+        [ProtoMember(33)]
+        public bool HallOfFameMember;
 
         /// <summary>This game's statistics.</summary>
         public PlayerStats GameStats = new PlayerStats();
@@ -164,5 +186,50 @@ namespace FantasyFootball
 
         /// <summary>What he is worth to a team: his rating, more while he is young and less as he ages.</summary>
         public int PlayerValue => AbsolutePlayerRating + (Age < 26 ? 5 : Age > 30 ? -5 : 0);
+
+        public string SalaryDisplay => ArrayFactory.FormatMoney(Salary);
+
+        /// <summary>His rating by the league's rating method.</summary>
+        public int PlayerRating => Competition.GameSession.RatingMethod() == Enums.RatingMethod.Relative ? RelativePlayerRating : AbsolutePlayerRating;
+
+        /// <summary>The share, 0 to 100, of the league's players at his position (rosters and free agents) rated below him.</summary>
+        public int RelativePlayerRating
+        {
+            get
+            {
+                var league = Competition.GameSession;
+                var peers = league.PlayersForSale().Concat(league.FreeAgents()).Where(p => p.Position == Position).Select(p => p.AbsolutePlayerRating).ToList();
+                return peers.Count(r => r < AbsolutePlayerRating) * 100 / Math.Max(1, peers.Count);
+            }
+        }
+
+        public bool HallOfFameEligible => Competition.GameSession.ReachesHallOfFameMark(CareerStats);
+
+        /// <summary>Ends his career: his last season's statistics go to his history, and his contract ends.</summary>
+        public void ClearPlayerForRetirement()
+        {
+            if (SeasonStats != null)
+                StatsCollection.Add(SeasonStats);
+            Salary = 0;
+            ContractYears = 0;
+        }
+
+        /// <summary>Whether his history holds a game played, so the league keeps him among its retired players.</summary>
+        public bool RetirementEligible() => StatsCollection.Any(s => s.Games > 0);
+
+        /// <summary>
+        /// Sets him up for a new season on a team (0 for none): last season's statistics go to his
+        /// history, he is a year older and more experienced, and his new statistics start empty.
+        /// </summary>
+        public void InitializeNewSeason(int season, int teamId)
+        {
+            if (SeasonStats != null)
+                StatsCollection.Add(SeasonStats);
+            SeasonStats = new PlayerStats(season) { Team = teamId };
+            PlayoffStats = new PlayerStats(season) { Team = teamId };
+            TeamID = teamId;
+            Age++;
+            Experience++;
+        }
     }
 }

@@ -314,6 +314,26 @@ namespace FantasyFootball
         public void SetPlayoffGames(Game[] games) => schedule = games;
         public void qqi(Game[] games) => SetPlayoffGames(games);
         public Game[] PendingGames() => schedule;
+        public void PendingGames(Game[] games) => SetPlayoffGames(games);
+
+        /// <summary>
+        /// The season's league-wide totals: games, points, yards, passing and rushing yards, first
+        /// downs, plays, turnovers, interceptions, fumbles, sacks and penalties.
+        /// </summary>
+        [ProtoMember(8)]
+        private int[] totals = new int[12];
+        public void TotalGames(int value) => totals[0] = value;
+        public void TotalPoints(int value) => totals[1] = value;
+        public void TotalYards(int value) => totals[2] = value;
+        public void TotalPassingYards(int value) => totals[3] = value;
+        public void TotalRushingYards(int value) => totals[4] = value;
+        public void TotalFirstDowns(int value) => totals[5] = value;
+        public void TotalPlays(int value) => totals[6] = value;
+        public void TotalTurnovers(int value) => totals[7] = value;
+        public void TotalInterceptions(int value) => totals[8] = value;
+        public void TotalFumbles(int value) => totals[9] = value;
+        public void TotalSacks(int value) => totals[10] = value;
+        public void TotalPenalties(int value) => totals[11] = value;
 
         public void SetTrackingListOne(List<int> list) => w1g1Home = list;
         public void SetTrackingListTwo(List<int> list) => w1g1Away = list;

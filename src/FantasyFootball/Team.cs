@@ -167,6 +167,16 @@ namespace FantasyFootball
         private List<ContractBid> _ContractBids = new List<ContractBid>();
         [ProtoMember(112)]
         private bool _Active = true;
+        [ProtoMember(113, DataFormat = DataFormat.Group)]
+        private List<PlayerStats> _StatsCollection = new List<PlayerStats>();
+        [ProtoMember(114, DataFormat = DataFormat.Group)]
+        private List<PlayerStats> _PlayoffStatsCollection = new List<PlayerStats>();
+        [ProtoMember(115, DataFormat = DataFormat.Group)]
+        private List<DraftPick> _DraftPicks = new List<DraftPick>();
+        [ProtoMember(116, DataFormat = DataFormat.Group)]
+        private List<Player> _PracticeSquad = new List<Player>();
+        [ProtoMember(117, DataFormat = DataFormat.Group)]
+        private List<Player> _InjuredReserve = new List<Player>();
 
         public int TeamID { get => teamid; set => teamid = value; }
         public string City { get => city; set => city = value; }
@@ -192,6 +202,19 @@ namespace FantasyFootball
         public int FanApproval { get => m_FanApproval; set => m_FanApproval = value; }
         public int Bandwagon { get => m_Bandwagon; set => m_Bandwagon = value; }
         public TeamStaff TeamStaff { get => _TeamStaff; set => _TeamStaff = value; }
+        public CoachOffer CoachOffer { get => _CoachOffer; set => _CoachOffer = value; }
+        /// <summary>The past seasons' statistics, oldest first.</summary>
+        public List<PlayerStats> StatsCollection => _StatsCollection;
+        public List<PlayerStats> PlayoffStatsCollection => _PlayoffStatsCollection;
+        /// <summary>The draft picks the team holds, its own and those it got from others.</summary>
+        public List<DraftPick> DraftPicks => _DraftPicks;
+        public List<Player> PracticeSquad => _PracticeSquad;
+        public List<Player> InjuredReserve => _InjuredReserve;
+        /// <summary>A working list of players, not the roster; it may be null.</summary>
+        public List<Player> PlayerList;
+
+        /// <summary>Starts the depth chart afresh.</summary>
+        public void ResetDepthCharts() => _MasterDepthChart = new BaseDepthChart();
 
         /// <summary>Dead cap: the salary of released players still owed, this season first, seven seasons.</summary>
         public double[] CutSalaries { get => _CutSalaries ?? (_CutSalaries = new double[7]); set => _CutSalaries = value; }

@@ -6,5 +6,11 @@ namespace FantasyFootball.Libraries
     [ProtoContract]
     public partial class TeamStaff
     {
+        /// <summary>Opens the season's coach signing: every team's offer of the last signing lapses.</summary>
+        public static void SetupCoachSigning()
+        {
+            foreach (var team in Competition.GameSession.Teams())
+                team.CoachOffer = null;
+        }
     }
 }
