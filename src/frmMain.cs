@@ -27,6 +27,7 @@ namespace FantasyFootball
             foreach (var layout in League.Layouts.Keys)
                 newLeague.DropDownItems.Add(layout, null, (s, e) => NewLeague(layout));
             league.DropDownItems.Add(newLeague);
+            league.DropDownItems.Add("Advance To New Season", null, (s, e) => AdvanceToNewSeason());
             var reports = Menu("Reports");
             reports.DropDownItems.Add("Boxscore", null, (s, e) => ShowBoxscore());
             reports.DropDownItems.Add("Career Stats", null, (s, e) => ShowCareerStats());
@@ -75,6 +76,19 @@ namespace FantasyFootball
         {
             League.CreateLeague(layout);
             gzd();
+        }
+
+        /// <summary>
+        /// Rolls the league into the next season and shows it with its schedule, then the user's
+        /// team's retirements and re-signings.
+        /// </summary>
+        public void AdvanceToNewSeason()
+        {
+            var league = Competition.GameSession;
+            league.AdvanceToNewSeason();
+            gzd();
+            MessageBox.Show(this, string.Join(Environment.NewLine, league.GetTeam(1).Messages.Select(m => m.Subject + ": " + m.Text)),
+                "Season " + league.CurrentSeason() + ": " + league.GetTeam(1).TeamName);
         }
 
         /// <summary>Refreshes the window: the current season's schedule.</summary>
