@@ -26,6 +26,7 @@ namespace FantasyFootball
             foreach (var layout in League.Layouts.Keys)
                 newLeague.DropDownItems.Add(layout, null, (s, e) => NewLeague(layout));
             league.DropDownItems.Add(newLeague);
+            league.DropDownItems.Add("Free Agency Day", null, (s, e) => FreeAgencyDay());
             Controls.Add(Grid);
             Controls.Add(TextView);
             Controls.Add(Menus);
@@ -57,6 +58,22 @@ namespace FantasyFootball
                 Week = g.WeekNumber, Home = g.HomeTeam.TeamName, Away = g.AwayTeam.TeamName,
                 Score = g.Simmed ? g.HomeScore + " - " + g.AwayScore : ""
             }));
+        }
+
+        /// <summary>Runs one free agency day and shows its signings, its news and the new state.</summary>
+        public void FreeAgencyDay()
+        {
+            var league = Competition.GameSession;
+            var pool = league.FreeAgents().ToList();
+            int news = league.NewsArticles().Count;
+            league.RunFreeAgencyPhase();
+            var text = "State: " + league.GetLeagueState() + Environment.NewLine;
+            foreach (var player in pool.Where(p => p.TeamID != 0))
+                text += Environment.NewLine + player.FullNameWithPosition + " signs with the " + player.Team.TeamName + ": " + player.ContractYears + " years, " + ArrayFactory.FormatMoney(player.Salary);
+            foreach (var article in league.NewsArticles().Skip(news))
+                text += Environment.NewLine + Environment.NewLine + article.ArticleHeader + Environment.NewLine + article.ArticleText;
+            Text = "Football League - " + league.CurrentSeason() + " - " + league.GetLeagueState();
+            ShowText(text);
         }
 
         /// <summary>Shows a table, or a list of rows whose properties are the columns.</summary>

@@ -52,5 +52,13 @@ namespace FantasyFootball
 
         public static Array GetObjectsArray(int n, Type type, params object[] args) => CreateArray(n, type);
         public static Array kpf(int n, Type type, params object[] args) => CreateArray(n, type);
+
+        /// <summary>The positions computer-run teams bid for, one after another.</summary>
+        public static readonly Enums.Position[] BiddingPositions =
+        {
+            Enums.Position.QB, Enums.Position.RB, Enums.Position.FB, Enums.Position.WR, Enums.Position.TE, Enums.Position.T,
+            Enums.Position.G, Enums.Position.C, Enums.Position.DE, Enums.Position.DT, Enums.Position.LB, Enums.Position.CB,
+            Enums.Position.FS, Enums.Position.SS, Enums.Position.K, Enums.Position.P
+        };
     }
 }

@@ -8,5 +8,7 @@ namespace FantasyFootball
         public static League GameSession;
 
         public static frmMain drr;
+
+        public static LeagueEngine Engine = new LeagueEngine();
     }
 }

@@ -295,6 +295,14 @@ namespace FantasyFootball
                 }
             }
             league.seasons.Add(new Schedule(league.currentseason, league));
+            // The league opens on the first free agency day, with a pool of free agents.
+            league.state = Enums.LeagueState.FreeAgencyDay1;
+            for (int n = 0; n < league.teams.Count * 4; n++)
+            {
+                var agent = new Player("Free Agent", league.currentseason) { TeamID = 0 };
+                agent.Salary = Player.GetNegotiatedSalary(agent, false);
+                league.freeagents.Add(agent);
+            }
             return league;
         }
 

@@ -78,7 +78,7 @@ namespace FantasyFootball
               need.Position = position;
               // A position counts as a need while the roster holds no more than its minimum plus
               // one at that position. FB, K, P and None never count.
-              if (position != Enums.Position.FB && position != Enums.Position.K && position != Enums.Position.P && position != Enums.Position.None && c.Team.Players.Count(need.IsRosterMatch) <= Draft.PositionMinimum(position) + 1)
+              if (position != Enums.Position.FB && position != Enums.Position.K && position != Enums.Position.P && position != Enums.Position.None && c.Team.Players.Count(need.IsRosterMatch) <= FantasyFootball.Draft.PositionMinimum(position) + 1)
               {
                 List<Player> list2 = list.Where(need.IsCandidateMatch).ToList();
                 if (list2.Count > 0)
@@ -115,12 +115,28 @@ namespace FantasyFootball
                     // Below the position minimum, the ceiling becomes 112%. Above the maximum it
                     // becomes 90%, the same as the floor, so the range collapses to a single
                     // value.
-                    if (c.Team.PositionCount(candidate.Player.Position) < Draft.PositionMinimum(candidate.Player.Position))
+                    if (c.Team.PositionCount(candidate.Player.Position) < FantasyFootball.Draft.PositionMinimum(candidate.Player.Position))
                     {
                       num6 = num4 * 1.12;
                     }
-                    else if (c.Team.PositionCount(candidate.Player.Position) > Draft.PositionMaximum(candidate.Player.Position))
+                    else if (c.Team.PositionCount(candidate.Player.Position) > FantasyFootball.Draft.PositionMaximum(candidate.Player.Position))
                       num6 = num4 * 0.9;
+                    if (Competition.GameSession.UsePersonalities())
+                    {
+                      if (candidate.Player.Personality.Money > 70)
+                        num6 *= 1.03;
+                    }
+                    // Both ends of the range are clamped into the league salary limits before a
+                    // value is drawn.
+                    num5 = Math.Max(Math.Min(num5, Player_GetMaximumSalary()), Player_GetMinimumSalary(candidate.Player));
+                    num6 = Math.Max(Math.Min(num6, Player_GetMaximumSalary()), Player_GetMinimumSalary(candidate.Player));
+                    double num8;
+                    for (num8 = ArrayFactory.RandomDouble(num5, num6); num8 > Player_GetMaximumSalary() || num8 < Player_GetMinimumSalary(candidate.Player); num8 = ArrayFactory.RandomDouble(num5, num6))
+                    {
+                    }
+                    if (num8 > c.Team.SalaryRemaining)
+                      num8 = c.Team.SalaryRemaining;
+                    bid.Offer = Math.Max(Math.Min(num8, Player_GetMaximumSalary()), Player_GetMinimumSalary(candidate.Player));
                     if (bid.Offer.Equals(num5) || bid.Offer < Player_GetMinimumSalary(candidate.Player) * 1.5)
                       bid.Years = 1;
                     else if (bid.Offer < Player_GetMinimumSalary(candidate.Player) * 3.0)
@@ -150,20 +166,7 @@ namespace FantasyFootball
                     {
                       if (candidate.Player.Personality.Security > 70)
                         bid.Years += 1;
-                      if (candidate.Player.Personality.Money > 70)
-                        num6 *= 1.03;
                     }
-                    // Both ends of the range are clamped into the league salary limits before a
-                    // value is drawn.
-                    num5 = Math.Max(Math.Min(num5, Player_GetMaximumSalary()), Player_GetMinimumSalary(candidate.Player));
-                    num6 = Math.Max(Math.Min(num6, Player_GetMaximumSalary()), Player_GetMinimumSalary(candidate.Player));
-                    double num8;
-                    for (num8 = ArrayFactory.RandomDouble(num5, num6); num8 > Player_GetMaximumSalary() || num8 < Player_GetMinimumSalary(candidate.Player); num8 = ArrayFactory.RandomDouble(num5, num6))
-                    {
-                    }
-                    if (num8 > c.Team.SalaryRemaining)
-                      num8 = c.Team.SalaryRemaining;
-                    bid.Offer = Math.Max(Math.Min(num8, Player_GetMaximumSalary()), Player_GetMinimumSalary(candidate.Player));
                     if (bid.Offer > 0.0 && (c.Team.SalaryRemaining >= bid.Offer || bid.Offer.Equals(Player_GetMinimumSalary(candidate.Player))))
                       c.Team.ContractBids.Add(bid);
                   }
@@ -184,9 +187,9 @@ namespace FantasyFootball
               // Open slots are the minimum plus 2, less the current roster count. For example,
               // with a minimum of 2, a roster of 1 and 1 pending bid, 1 + 1 ≤ 4, so 3 slots open.
               // Pending bids only gate the check; they are not subtracted.
-              if (c.Team.PositionCount(kmw) + c.Team.ContractBids.Count(positionBid.IsBidForPosition) <= Draft.PositionMinimum(kmw) + 2)
-                num9 = Draft.PositionMinimum(kmw) + 2 - c.Team.PositionCount(kmw);
-              if (c.Team.PositionCount(kmw) >= Draft.PositionMaximum(kmw))
+              if (c.Team.PositionCount(kmw) + c.Team.ContractBids.Count(positionBid.IsBidForPosition) <= FantasyFootball.Draft.PositionMinimum(kmw) + 2)
+                num9 = FantasyFootball.Draft.PositionMinimum(kmw) + 2 - c.Team.PositionCount(kmw);
+              if (c.Team.PositionCount(kmw) >= FantasyFootball.Draft.PositionMaximum(kmw))
                 num9 = 0;
               if (num9 != 0)
               {
@@ -210,11 +213,11 @@ namespace FantasyFootball
                     double num3 = num1 * 1.1;
                     if (c.Team.Players.Count > 0 && c.Team.Players.Max(a => a.PlayerValue) < player.PlayerValue)
                       num3 = num1 * 1.1;
-                    if (c.Team.PositionCount(player.Position) < Draft.PositionMinimum(player.Position))
+                    if (c.Team.PositionCount(player.Position) < FantasyFootball.Draft.PositionMinimum(player.Position))
                     {
                       num3 = num1 * 1.12;
                     }
-                    else if (c.Team.PositionCount(player.Position) > Draft.PositionMaximum(player.Position))
+                    else if (c.Team.PositionCount(player.Position) > FantasyFootball.Draft.PositionMaximum(player.Position))
                       num3 = num1 * 0.9;
                     if (player.Age < 26)
                     {
@@ -227,6 +230,20 @@ namespace FantasyFootball
                       num3 *= 1.05;
                     else if (player.AbsolutePlayerRating < 72)
                       num3 *= 0.96;
+                    if (Competition.GameSession.UsePersonalities())
+                    {
+                      if (player.Personality.Money > 70)
+                        num3 *= 1.03;
+                    }
+                    num2 = Math.Max(Math.Min(num2, Player_GetMaximumSalary()), Player_GetMinimumSalary(player));
+                    num3 = Math.Max(Math.Min(num3, Player_GetMaximumSalary()), Player_GetMinimumSalary(player));
+                    double num5;
+                    for (num5 = ArrayFactory.RandomDouble(num2, num3); num5 > Player_GetMaximumSalary() || num5 < Player_GetMinimumSalary(player); num5 = ArrayFactory.RandomDouble(num2, num3))
+                    {
+                    }
+                    if (num5 > c.Team.SalaryRemaining)
+                      num5 = c.Team.SalaryRemaining;
+                    bid.Offer = Math.Max(Math.Min(num5, Player_GetMaximumSalary()), Player_GetMinimumSalary(player));
                     if (bid.Offer.Equals(num2) || bid.Offer < Player_GetMinimumSalary(player) * 1.5)
                       bid.Years = 1;
                     else if (bid.Offer < Player_GetMinimumSalary(player) * 3.0)
@@ -252,18 +269,7 @@ namespace FantasyFootball
                     {
                       if (player.Personality.Security > 70)
                         bid.Years += 1;
-                      if (player.Personality.Money > 70)
-                        num3 *= 1.03;
                     }
-                    num2 = Math.Max(Math.Min(num2, Player_GetMaximumSalary()), Player_GetMinimumSalary(player));
-                    num3 = Math.Max(Math.Min(num3, Player_GetMaximumSalary()), Player_GetMinimumSalary(player));
-                    double num5;
-                    for (num5 = ArrayFactory.RandomDouble(num2, num3); num5 > Player_GetMaximumSalary() || num5 < Player_GetMinimumSalary(player); num5 = ArrayFactory.RandomDouble(num2, num3))
-                    {
-                    }
-                    if (num5 > c.Team.SalaryRemaining)
-                      num5 = c.Team.SalaryRemaining;
-                    bid.Offer = Math.Max(Math.Min(num5, Player_GetMaximumSalary()), Player_GetMinimumSalary(player));
                     if (bid.Offer > 0.0 && (c.Team.SalaryRemaining >= bid.Offer || bid.Offer.Equals(Player_GetMinimumSalary(player))))
                       c.Team.ContractBids.Add(bid);
                   }
@@ -625,5 +631,70 @@ namespace FantasyFootball
     }
     #endregion
 
+    /// <summary>True until the league has its ID.</summary>
+    public bool NeedsLeagueID() => leaguekey == Guid.Empty;
+
+    public void SetLeagueID(Guid id) => leaguekey = id;
+
+    /// <summary>The pre-draft days bid on free agents worth a starting place (a value of 65 or more).</summary>
+    private bool IsPreDraftCandidate(Player player) => player.PlayerValue >= 65;
+
+    /// <summary>The speed pass looks at players still young enough to keep their speed (under 30).</summary>
+    private bool IsSpeedCandidate(Player player) => player.Age < 30;
+
+    /// <summary>Before the draft, teams want no veteran past 32.</summary>
+    private bool IsUnwantedPreDraftPlayer(Player player) => player.Age > 32;
+
+    private bool IsQuarterbackCandidate(Player player) => player.Position == Enums.Position.QB;
+
+    private bool IsRunningBackCandidate(Player player) => player.Position == Enums.Position.RB;
+
+    private bool IsSecondaryCandidate(Player player) => player.Position == Enums.Position.CB || player.Position == Enums.Position.SS;
+
+    /// <summary>A first-round pick at the position with fewer than 3 years of experience, as the quarterback check has it.</summary>
+    private bool IsFreeSafetyBlocker(Player player) => player.Position == Enums.Position.FS && player.Experience < 3 && player.DraftRound == 1;
+
+    private bool IsSecondaryBlocker(Player player) => IsSecondaryCandidate(player) && player.Experience < 3 && player.DraftRound == 1;
+
+    private bool IsTightEndBlocker(Player player) => player.Position == Enums.Position.TE && player.Experience < 3 && player.DraftRound == 1;
+
+    /// <summary>The most valuable free agents sign first.</summary>
+    private int GetSigningPriority(Player player) => player.PlayerValue;
+
+    private List<ContractBid> GetTeamBids(Team team) => team.ContractBids;
+
+    private TeamBidPair<Team, ContractBid> PairTeamWithBid(Team team, ContractBid bid) => new TeamBidPair<Team, ContractBid>(team, bid);
+
+    /// <summary>
+    /// A bid can win while the bidding team has the cap room for it, or when it offers the
+    /// player's minimum, the same rule that lets a bid be placed.
+    /// </summary>
+    private bool IsEligibleBid(ContractBid bid) => bid.Offer <= GetTeam(bid.TeamID).SalaryRemaining || bid.Offer.Equals(MinimumSalary(GetPlayers().Find(p => p.PlayerID == bid.PlayerID)));
+
+    /// <summary>The best bid is the one worth most over the whole contract.</summary>
+    private double GetBidRank(ContractBid bid) => bid.Offer * bid.Years;
+
+    /// <summary>Between bids worth the same, the shorter contract pays more a season.</summary>
+    private int GetBidTieBreaker(ContractBid bid) => bid.Years;
+
+    /// <summary>The headline names the signing's team, so the player must have one.</summary>
+    private bool IsHeadlineSigning(Player player) => player.Team != null;
+
+    /// <summary>Every active team goes to training camp.</summary>
+    private bool NeedsCampSetup(Team team) => team.Active;
+
+    /// <summary>Points the team's games of the current schedule (its preseason games, or the others) at the team.</summary>
+    private void SetupTeamSchedule(Team team, bool preseason)
+    {
+      foreach (Game game in Schedule().GetGames().Where(g => (g.GameType == Enums.GameType.Preseason) == preseason))
+      {
+        if (game.HomeTeamID == team.TeamID)
+          game.HomeTeam = team;
+        if (game.AwayTeamID == team.TeamID)
+          game.AwayTeam = team;
+      }
+    }
+
+    private void PrepareDraftClass() => BeginDraftClass();
   }
 }

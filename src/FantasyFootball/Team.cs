@@ -198,5 +198,13 @@ namespace FantasyFootball
 
         /// <summary>The cap room: the league's cap less the roster's salaries and this season's dead cap.</summary>
         public double SalaryRemaining => Competition.GameSession.SalaryCap() - _Players.Sum(p => p.Salary) - CutSalaries[0];
+
+        public bool HasBidOn(int playerId) => _ContractBids.Any(b => b.PlayerID == playerId);
+
+        /// <summary>The roster's players at the position.</summary>
+        public int PositionCount(Enums.Position position) => _Players.Count(p => p.Position == position);
+
+        /// <summary>Starts the team's depth chart afresh.</summary>
+        public void ResetDepthCharts() => _MasterDepthChart = new BaseDepthChart();
     }
 }
