@@ -295,6 +295,14 @@ namespace FantasyFootball
                 }
             }
             league.seasons.Add(new Schedule(league.currentseason, league));
+            // The league opens on the first free agency day, with a pool of free agents.
+            league.state = Enums.LeagueState.FreeAgencyDay1;
+            for (int n = 0; n < league.teams.Count * 4; n++)
+            {
+                var agent = new Player("Free Agent", league.currentseason) { TeamID = 0 };
+                agent.Salary = Player.GetNegotiatedSalary(agent, false);
+                league.freeagents.Add(agent);
+            }
             return league;
         }
 
@@ -366,8 +374,8 @@ namespace FantasyFootball
         /// <summary>The computer's trade and waiver lists of the season; not saved.</summary>
         private List<Player> aitradelist, aiwaiverlist;
 
-        public bool IsDireWolves() => leaguekey == Guid.Empty;
-        public void SetDireWolves(Guid key) => leaguekey = key;
+        public bool IsDireWolves() => NeedsLeagueID();
+        public void SetDireWolves(Guid key) => SetLeagueID(key);
         public void SetAITradeList(List<Player> players) => aitradelist = players;
         public void SetAIWaiverList(List<Player> players) => aiwaiverlist = players;
 
