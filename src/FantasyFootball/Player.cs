@@ -170,15 +170,15 @@ namespace FantasyFootball
         }
 
         /// <summary>
-        /// The salary a season he asks for: from the league minimum for a rating of 40 or less up
-        /// to the maximum for 100. When negotiating, a player who cares for money asks up to a
-        /// tenth more.
+        /// The salary a season he asks for: from the league minimum for a value of 40 or less, rising
+        /// ever faster, to the maximum for 100. When negotiating, a player who cares for money asks
+        /// up to a tenth more.
         /// </summary>
         public static double GetNegotiatedSalary(Player player, bool negotiating)
         {
             var league = Competition.GameSession;
             double share = Math.Max(0, player.PlayerValue - 40) / 60.0;
-            double salary = league.MinimumSalary(player) + (league.MaximumSalary() - league.MinimumSalary(player)) * share * share;
+            double salary = league.MinimumSalary(player) + (league.MaximumSalary() - league.MinimumSalary(player)) * share * share * share;
             if (negotiating && league.UsePersonalities())
                 salary *= 1 + (player.Personality.Money - 50) / 500.0;
             return Math.Round(Math.Min(league.MaximumSalary(), salary), 0);
