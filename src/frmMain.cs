@@ -26,6 +26,35 @@ namespace FantasyFootball
             foreach (var layout in League.Layouts.Keys)
                 newLeague.DropDownItems.Add(layout, null, (s, e) => NewLeague(layout));
             league.DropDownItems.Add(newLeague);
+            var reports = Menus.Items.OfType<ToolStripMenuItem>().FirstOrDefault(m => m.Text == "Reports") ?? AddMenu("Reports");
+            var ranked = new ToolStripMenuItem("Ranked Players");
+            var quals = new ToolStripMenuItem("Passer Qualifier") { CheckOnClick = true };
+            var colon = new ToolStripMenuItem("\"Name:\" Form") { CheckOnClick = true };
+            ranked.DropDownItems.AddRange(new ToolStripItem[] { quals, colon });
+            ranked.DropDownOpening += (s, e) => ConferenceItems(ranked, 2, (item, conference) =>
+            {
+                foreach (var name in typeof(Localization.Stats).GetFields().Select(f => (string)f.GetValue(null)))
+                    item.DropDownItems.Add(name, null, (s2, e2) => ShowRanked(name + (colon.Checked ? ":" : ""), quals.Checked, conference));
+            });
+            var table = new ToolStripMenuItem("Stat Table");
+            var options = new[] { "Career", "Playoffs", "Qualified Only", "Assigned Only" }.Select(o => new ToolStripMenuItem(o) { CheckOnClick = true }).ToArray();
+            var roster = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+            roster.Items.AddRange(new object[] { "Active Rosters Only", "Injured Contract Status", "Free Agent Contract Status" });
+            roster.SelectedIndex = 0;
+            table.DropDownItems.AddRange(options);
+            table.DropDownItems.Add(roster);
+            table.DropDownOpening += (s, e) => ConferenceItems(table, 5, (item, conference) =>
+            {
+                foreach (var team in new Team[] { null }.Concat(Competition.GameSession.Teams().Where(t => t.Conference == conference.ConferenceName)))
+                {
+                    var teamItem = new ToolStripMenuItem(team?.TeamName ?? "All Teams");
+                    foreach (var group in new[] { "Quarterback", "Runningback", "Wide Receiver", "Offensive Secondary", "Kick/Punt Returner", "Kicker/Punter", "Defensive Line", "Offense Line" })
+                        teamItem.DropDownItems.Add(group, null, (s2, e2) => ShowRows(Competition.GameSession.BuildStatTable(group, team?.TeamID ?? 0, options[0].Checked, group,
+                            options[2].Checked, (string)roster.SelectedItem, options[1].Checked, options[3].Checked, conference)));
+                    item.DropDownItems.Add(teamItem);
+                }
+            });
+            reports.DropDownItems.AddRange(new ToolStripItem[] { ranked, table });
             Controls.Add(Grid);
             Controls.Add(TextView);
             Controls.Add(Menus);
@@ -39,6 +68,31 @@ namespace FantasyFootball
             var menu = new ToolStripMenuItem(name);
             Menus.Items.Add(menu);
             return menu;
+        }
+
+        /// <summary>Replaces the menu's items after the first keep with one per conference of the league, each filled by fill.</summary>
+        private static void ConferenceItems(ToolStripMenuItem menu, int keep, Action<ToolStripMenuItem, Conference> fill)
+        {
+            while (menu.DropDownItems.Count > keep)
+                menu.DropDownItems.RemoveAt(keep);
+            foreach (var conference in Competition.GameSession.GetConferences())
+            {
+                var item = new ToolStripMenuItem(conference.ConferenceName);
+                fill(item, conference);
+                menu.DropDownItems.Add(item);
+            }
+        }
+
+        /// <summary>Shows the league's players ranked by the report, with the values the reports sort by.</summary>
+        private void ShowRanked(string report, bool showQuals, Conference conference)
+        {
+            ShowRows(Competition.GameSession.GetRankedPlayers(report, showQuals, conference).Select((p, i) => new
+            {
+                Rank = i + 1, p.FullName, p.Position, Team = p.TeamAbbreviation, p.PlayerValue, p.Speed, p.Blocking, p.Tackling, p.InjurySeverity,
+                p.SeasonStats.PassingAttempts, p.SeasonStats.PassingYards, p.SeasonStats.PassingTouchdowns, p.SeasonStats.PassingRating,
+                p.SeasonStats.RushingYards, p.SeasonStats.SacksTotal, p.SeasonStats.SplashPlays, p.SeasonStats.Tackles, p.SeasonStats.Interceptions,
+                p.SeasonStats.ReturningYards, p.SeasonStats.FGMade, p.SeasonStats.FGAvg, p.SeasonStats.Points
+            }));
         }
 
         public void NewLeague(string layout)

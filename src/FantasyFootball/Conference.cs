@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using ProtoBuf;
 
 namespace FantasyFootball
@@ -10,6 +11,11 @@ namespace FantasyFootball
         public string ConferenceName;
         [ProtoMember(2)]
         public List<Division> Divs = new List<Division>();
+
+        /// <summary>
+        /// The pro conference: the session league's first, whose teams hold the lowest ids.
+        /// </summary>
+        public static Conference NFL => Competition.GameSession?.GetConferences().FirstOrDefault();
 
         public string GetConferenceName() => ConferenceName;
 

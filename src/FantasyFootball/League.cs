@@ -362,5 +362,17 @@ namespace FantasyFootball
         public bool PersonalitiesEnabled() => UsePersonalities();
         public bool oja() => UsePersonalities();
         public bool IsSuperstarDifficulty() => UsePersonalities();
+
+        /// <summary>The players on the teams' rosters.</summary>
+        public List<Player> Players => teams.SelectMany(t => t.Players).ToList();
+
+        /// <summary>Every player but the retired: on rosters, free agents and the draft class.</summary>
+        public IEnumerable<Player> AllPlayers() => Players.Concat(freeagents).Concat(draftableplayers ?? new List<Player>());
+
+        /// <summary>The players under contract with a team, the injured among them.</summary>
+        public IEnumerable<Player> InjuredContractStatus() => Players;
+
+        /// <summary>The players in the last season of their contract: free agents when it ends.</summary>
+        public IEnumerable<Player> FreeAgentContractStatus() => Players.Where(p => p.ContractYears <= 1);
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using ProtoBuf;
 
@@ -73,6 +74,11 @@ namespace FantasyFootball
         public List<PlayerStats> StatsCollection = new List<PlayerStats>();
         [ProtoMember(23)]
         public List<Message> Messages = new List<Message>();
+        [ProtoMember(24)]
+        public int InjurySeverity;
+        /// <summary>False once he has left the game.</summary>
+        [ProtoMember(25)]
+        public bool Active = true;
 
         /// <summary>This game's statistics.</summary>
         public PlayerStats GameStats = new PlayerStats();
@@ -125,6 +131,12 @@ namespace FantasyFootball
         /// <summary>His team, or null for a free agent.</summary>
         public Team Team => Competition.GameSession?.GetTeam(TeamID);
         public string TeamAbbreviation => Team?.Abbreviation ?? string.Empty;
+        /// <summary>His team's conference, or null for a player with no team.</summary>
+        public string Conference => Team?.Conference;
+        public Conference PlayerConference => Competition.GameSession?.GetConferences().FirstOrDefault(c => c.ConferenceName == Conference);
+
+        /// <summary>Whether he still plays college football: one of the draft class.</summary>
+        public bool IsCFB => Competition.GameSession?.DraftablePlayers()?.Contains(this) == true;
 
         /// <summary>His rating, 0 to 100, from the ratings that count at his position.</summary>
         public int AbsolutePlayerRating
@@ -164,5 +176,55 @@ namespace FantasyFootball
 
         /// <summary>What he is worth to a team: his rating, more while he is young and less as he ages.</summary>
         public int PlayerValue => AbsolutePlayerRating + (Age < 26 ? 5 : Age > 30 ? -5 : 0);
+
+        /// <summary>
+        /// Fills his row of a stat table (League.BuildStatTable) for the position group, from his
+        /// season, playoff, career or career playoff statistics, and returns it. Columns that no
+        /// statistic keeps (jersey, hits, time to pass, targets, run stops, yards allowed) stay empty.
+        /// </summary>
+        public DataRow PlayerStatDataRow(DataRow row, string position, bool career, bool playoffs)
+        {
+            var s = career ? (playoffs ? CareerPlayoffStats : CareerStats) : (playoffs ? PlayoffStats : SeasonStats);
+            object[] values;
+            switch (position)
+            {
+                case "Quarterback":
+                    values = new object[] { s.PassingCompletions, s.PassingAttempts, s.PassingInterceptions, s.PassCompletionPct, s.Sacks, s.WasSacked, null, s.PassingYardsPerAttempt, s.PassFD, s.PassingTouchdowns, s.PassFDPct, s.PassingRating, null };
+                    break;
+                case "Runningback":
+                    values = new object[] { s.RushingAttempts, s.RushingYards, s.RushingTouchdowns, s.RushingAverage, s.Fumbles, s.Catches, s.ReceivingYards, s.RecFD };
+                    break;
+                case "Wide Receiver":
+                    values = new object[] { s.Catches, null, s.ReceivingAverage, s.ReceivingYards, s.ReceivingTouchdowns, s.RecFD, s.RushingYards, s.DroppedPasses };
+                    break;
+                case "Offensive Secondary":
+                    values = new object[] { s.Tackles, s.Interceptions, s.PassesDefensed, s.Tackles, s.TacklesForLoss, s.ForcedFumbles, s.RecoveredFumbles };
+                    break;
+                case "Kick/Punt Returner":
+                    values = new object[] { s.PuntReturns, s.PuntReturnYards, s.PuntReturnTouchdowns, s.PuntReturnAverage, s.KickoffReturns, s.KickoffReturnYards, s.KickoffReturnTouchdowns, s.KickoffReturnAverage };
+                    break;
+                case "Kicker/Punter":
+                    values = new object[] { s.FGMade, s.FGAttempted, s.FGPct, s.XPMade, s.XPAttempted, s.XPPct, s.Punts, s.PuntYards, s.PuntAverage };
+                    break;
+                case "Defensive Line":
+                    values = new object[] { s.Tackles, null, s.Sacks };
+                    break;
+                case "Offense Line":
+                    values = new object[] { s.Points, s.Touchdowns };
+                    break;
+                default:
+                    values = new object[0];
+                    break;
+            }
+            row["PlayerID"] = PlayerID;
+            row["Player"] = FullName;
+            row["Team ID"] = TeamID;
+            row["Conf ID"] = Competition.GameSession.GetConferences().IndexOf(PlayerConference) + 1;
+            row["Position"] = Position.ToString();
+            for (int i = 0; i < values.Length; i++)
+                if (values[i] != null)
+                    row[6 + i] = values[i];
+            return row;
+        }
     }
 }

@@ -236,6 +236,25 @@ namespace FantasyFootball
         public double PuntAverage => Ratio(PuntYards, Punts);
         public double FGPct => Ratio(FGMade, FGAttempted, 100);
         public double XPPct => Ratio(XPMade, XPAttempted, 100);
+        public double PassFDPct => Ratio(PassFD, PassingAttempts, 100);
+        public double FGAvg => FGPct;
+        public int SacksTotal => Sacks;
+        public int ReturningYards => PuntReturnYards + KickoffReturnYards;
+
+        /// <summary>The defense's big plays: sacks, tackles for loss, interceptions, passes defensed,
+        /// forced and recovered fumbles, and defensive touchdowns.</summary>
+        public int SplashPlays => Sacks + TacklesForLoss + Interceptions + PassesDefensed + ForcedFumbles + RecoveredFumbles + DefensiveTouchdowns;
+
+        /// <summary>Touchdowns scored rushing, receiving, on returns and on defense.</summary>
+        public int Touchdowns => RushingTouchdowns + ReceivingTouchdowns + KickoffReturnTouchdowns + PuntReturnTouchdowns + DefensiveTouchdowns;
+
+        /// <summary>Fantasy points: one each 25 passing yards and each 10 rushing and receiving yards,
+        /// 4 a passing touchdown, 6 any other, 3 a field goal, 1 an extra point, less 2 for each
+        /// interception thrown or fumble lost.</summary>
+        public int Points => PassingYards / 25 + (RushingYards + ReceivingYards) / 10 + 4 * PassingTouchdowns + 6 * Touchdowns + 3 * FGMade + XPMade - 2 * (PassingInterceptions + FumblesLost);
+
+        /// <summary>Whether he has thrown enough to rank among passers: 14 attempts a game played.</summary>
+        public bool Qualified => Games > 0 && PassingAttempts >= 14 * Games;
 
         /// <summary>The passer rating: four parts from completions, yards, touchdowns and
         /// interceptions per attempt, each held between 0 and 2.375.</summary>
