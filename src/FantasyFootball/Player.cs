@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using ProtoBuf;
 
@@ -95,6 +96,9 @@ namespace FantasyFootball
         public bool SetRecord;
         [ProtoMember(33)]
         public bool HallOfFameMember;
+        /// <summary>False once he has left the game.</summary>
+        [ProtoMember(34)]
+        public bool Active = true;
 
         /// <summary>This game's statistics.</summary>
         public PlayerStats GameStats = new PlayerStats();
@@ -147,6 +151,12 @@ namespace FantasyFootball
         /// <summary>His team, or null for a free agent.</summary>
         public Team Team => Competition.GameSession?.GetTeam(TeamID);
         public string TeamAbbreviation => Team?.Abbreviation ?? string.Empty;
+        /// <summary>His team's conference, or null for a player with no team.</summary>
+        public string Conference => Team?.Conference;
+        public Conference PlayerConference => Competition.GameSession?.GetConferences().FirstOrDefault(c => c.ConferenceName == Conference);
+
+        /// <summary>Whether he still plays college football: one of the draft class.</summary>
+        public bool IsCFB => Competition.GameSession?.DraftablePlayers()?.Contains(this) == true;
 
         /// <summary>His rating, 0 to 100, from the ratings that count at his position.</summary>
         public int AbsolutePlayerRating
@@ -230,6 +240,56 @@ namespace FantasyFootball
             TeamID = teamId;
             Age++;
             Experience++;
+        }
+
+        /// <summary>
+        /// Fills his row of a stat table (League.BuildStatTable) for the position group, from his
+        /// season, playoff, career or career playoff statistics, and returns it. Columns that no
+        /// statistic keeps (jersey, hits, time to pass, targets, run stops, yards allowed) stay empty.
+        /// </summary>
+        public DataRow PlayerStatDataRow(DataRow row, string position, bool career, bool playoffs)
+        {
+            var s = career ? (playoffs ? CareerPlayoffStats : CareerStats) : (playoffs ? PlayoffStats : SeasonStats);
+            object[] values;
+            switch (position)
+            {
+                case "Quarterback":
+                    values = new object[] { s.PassingCompletions, s.PassingAttempts, s.PassingInterceptions, s.PassCompletionPct, s.Sacks, s.WasSacked, null, s.PassingYardsPerAttempt, s.PassFD, s.PassingTouchdowns, s.PassFDPct, s.PassingRating, null };
+                    break;
+                case "Runningback":
+                    values = new object[] { s.RushingAttempts, s.RushingYards, s.RushingTouchdowns, s.RushingAverage, s.Fumbles, s.Catches, s.ReceivingYards, s.RecFD };
+                    break;
+                case "Wide Receiver":
+                    values = new object[] { s.Catches, null, s.ReceivingAverage, s.ReceivingYards, s.ReceivingTouchdowns, s.RecFD, s.RushingYards, s.DroppedPasses };
+                    break;
+                case "Offensive Secondary":
+                    values = new object[] { s.Tackles, s.Interceptions, s.PassesDefensed, s.Tackles, s.TacklesForLoss, s.ForcedFumbles, s.RecoveredFumbles };
+                    break;
+                case "Kick/Punt Returner":
+                    values = new object[] { s.PuntReturns, s.PuntReturnYards, s.PuntReturnTouchdowns, s.PuntReturnAverage, s.KickoffReturns, s.KickoffReturnYards, s.KickoffReturnTouchdowns, s.KickoffReturnAverage };
+                    break;
+                case "Kicker/Punter":
+                    values = new object[] { s.FGMade, s.FGAttempted, s.FGPct, s.XPMade, s.XPAttempted, s.XPPct, s.Punts, s.PuntYards, s.PuntAverage };
+                    break;
+                case "Defensive Line":
+                    values = new object[] { s.Tackles, null, s.Sacks };
+                    break;
+                case "Offense Line":
+                    values = new object[] { s.Points, s.Touchdowns };
+                    break;
+                default:
+                    values = new object[0];
+                    break;
+            }
+            row["PlayerID"] = PlayerID;
+            row["Player"] = FullName;
+            row["Team ID"] = TeamID;
+            row["Conf ID"] = Competition.GameSession.GetConferences().IndexOf(PlayerConference) + 1;
+            row["Position"] = Position.ToString();
+            for (int i = 0; i < values.Length; i++)
+                if (values[i] != null)
+                    row[6 + i] = values[i];
+            return row;
         }
     }
 }
