@@ -29,6 +29,7 @@ namespace FantasyFootball
             league.DropDownItems.Add(newLeague);
             league.DropDownItems.Add("Free Agency Day", null, (s, e) => FreeAgencyDay());
             league.DropDownItems.Add("Advance To New Season", null, (s, e) => AdvanceToNewSeason());
+            league.DropDownItems.Add("Reset Statistics", null, (s, e) => ResetStatistics());
             var reports = AddMenu("Reports");
             reports.DropDownItems.Add("Boxscore", null, (s, e) => ShowBoxscore());
             reports.DropDownItems.Add("Career Stats", null, (s, e) => ShowCareerStats());
@@ -152,6 +153,14 @@ namespace FantasyFootball
         }
 
         /// <summary>Runs one free agency day and shows its signings, its news and the new state.</summary>
+        /// <summary>Zeroes the season's statistics and the league-wide counters.</summary>
+        public void ResetStatistics()
+        {
+            Competition.GameSession.ResetSeasonStatistics();
+            Competition.GameSession.ResetStatisticCounters();
+            ShowText("The season's statistics and counters are reset.");
+        }
+
         public void FreeAgencyDay()
         {
             var league = Competition.GameSession;

@@ -386,7 +386,7 @@ namespace FantasyFootball
         public bool UsesContracts() => m_UseSalaryEngine;
 
         /// <summary>The players under contract: every team's roster.</summary>
-        public IEnumerable<Player> PlayersForSale() => teams.SelectMany(t => t.Players);
+        public IEnumerable<Player> PlayersForSale() => Players;
 
         /// <summary>
         /// Gives the teams and their players empty statistics for the current season, playoffs
@@ -399,7 +399,7 @@ namespace FantasyFootball
                 team.SeasonStats = new PlayerStats(currentseason) { Team = team.TeamID };
                 team.PlayoffStats = new PlayerStats(currentseason) { Team = team.TeamID };
             }
-            foreach (var player in PlayersForSale())
+            foreach (var player in Players)
             {
                 player.SeasonStats = new PlayerStats(currentseason) { Team = player.TeamID };
                 player.PlayoffStats = new PlayerStats(currentseason) { Team = player.TeamID };

@@ -208,7 +208,7 @@ namespace FantasyFootball
             get
             {
                 var league = Competition.GameSession;
-                var peers = league.PlayersForSale().Concat(league.FreeAgents()).Where(p => p.Position == Position).Select(p => p.AbsolutePlayerRating).ToList();
+                var peers = league.Players.Concat(league.FreeAgents()).Where(p => p.Position == Position).Select(p => p.AbsolutePlayerRating).ToList();
                 return peers.Count(r => r < AbsolutePlayerRating) * 100 / Math.Max(1, peers.Count);
             }
         }

@@ -90,5 +90,15 @@ namespace FantasyFootball.Tests
                 Assert.Equal(new[] { players[0], players[2] }, league.GetRankedPlayers(report, true, Conference));
             }
         }
+
+        [Fact]
+        public void ResetSeasonStatisticsZeroesPlayersAndTeams()
+        {
+            Players[0].SeasonStats.RushingYards = 80;
+            league.Teams()[0].SeasonStats = new PlayerStats(league.CurrentSeason()) { Wins = 3 };
+            league.ResetSeasonStatistics();
+            Assert.Equal(0, Players[0].SeasonStats.RushingYards);
+            Assert.Equal(0, league.Teams()[0].SeasonStats.Wins);
+        }
     }
 }
