@@ -757,14 +757,14 @@ public static partial class PlayResolver
                 if (!Competition.GameSession.IsFastSim())
                 {
                     // hand the ball to the recovering player in the play display
-                    var defensiveline = tempplaydata.DefensiveTeam.Max(coordinate => (int?)coordinate.Y) ?? 0;
-                    var offensiveline = tempplaydata.OffensiveTeam.Max(coordinate => (int?)coordinate.Y) ?? 0;
-                    foreach (PlayerCoordinate item in tempplaydata.DefensiveTeam.Where(coordinate => coordinate.X > defensiveline))
+                    var defensiveline = tempplaydata.DefensiveTeam.Max(coordinate => (int?)coordinate.Frame) ?? 0;
+                    var offensiveline = tempplaydata.OffensiveTeam.Max(coordinate => (int?)coordinate.Frame) ?? 0;
+                    foreach (PlayerCoordinate item in tempplaydata.DefensiveTeam.Where(coordinate => coordinate.Frame == defensiveline))
                     {
                         // set the player that has ball
                         item.HasBall = item.PlayerID == player.PlayerID;
                     }
-                    foreach (PlayerCoordinate item in tempplaydata.OffensiveTeam.Where(coordinate => coordinate.Frame > offensiveline))
+                    foreach (PlayerCoordinate item in tempplaydata.OffensiveTeam.Where(coordinate => coordinate.Frame == offensiveline))
                     {
                         // set the player that has ball
                         item.HasBall = item.PlayerID == player.PlayerID;

@@ -723,12 +723,12 @@ public static partial class PlayResolver
 				else if (!touchdown)
 				{
 					_data.Sack = true;
-					AddPlayByPlay(_game, string.Format(StringLookup.Get(-702558366), context.BallCarrier.ShortName, yardsGained, ruledOut), true, _data, yardsGained, false);
+					AddPlayByPlay(_game, string.Format(StringLookup.Get(-702558366), context.BallCarrier.ShortName, yardsGained, ruledOut.ShortName), true, _data, yardsGained, false);
 				}
 				else
 				{
 					_data.Sack = true;
-					AddPlayByPlay(_game, string.Format(StringLookup.Get(-702558366), context.BallCarrier.ShortName, yardsGained, ruledOut), true, _data, yardsGained, false);
+					AddPlayByPlay(_game, string.Format(StringLookup.Get(-702558366), context.BallCarrier.ShortName, yardsGained, ruledOut.ShortName), true, _data, yardsGained, false);
 				}
 			}
 			else if (outOfBounds)

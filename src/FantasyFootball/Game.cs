@@ -44,6 +44,9 @@ namespace FantasyFootball
         public Team DefensiveTeam;
         public int HomeTimeOuts;
         public int AwayTimeOuts;
+        /// <summary>Fumbles lost and interceptions thrown by each side.</summary>
+        public int HomeTurnovers;
+        public int AwayTurnovers;
 
         private Game()
         {

@@ -281,7 +281,8 @@ namespace FantasyFootball
                             TeamID = id, City = Cities[id - 1], Mascot = Mascots[(id - 1) % Mascots.Length],
                             Abbreviation = Cities[id - 1].Substring(0, 3).ToUpperInvariant() + id,
                             Conference = conference.ConferenceName, Division = division.DivisionName,
-                            GamesPerSeason = sizes[2][0], CPURun = id != 1
+                            GamesPerSeason = sizes[2][0], CPURun = id != 1,
+                            ActiveGamePlan = new GamePlan(), Playbook = Play.DefaultPlaybook()
                         };
                         foreach (Enums.Position position in Enum.GetValues(typeof(Enums.Position)))
                             for (int n = 0; n < FantasyFootball.Draft.PositionMinimum(position); n++)

@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using FantasyFootball.Enums;
+
+namespace FantasyFootball
+{
+    /// <summary>What a player carries from game to game.</summary>
+    public partial class Player
+    {
+        /// <summary>His streaks in regular-season games.</summary>
+        public PlayerStreaks RegularSeasonStreaks = new PlayerStreaks();
+        /// <summary>His skill at each position he has played, where games have raised it.</summary>
+        public Dictionary<Position, int> PositionSkills = new Dictionary<Position, int>();
+
+        /// <summary>His skill at a position: his rating at his own, half of it elsewhere, until games raise it.</summary>
+        public int GetPositionSkill(Position position)
+        {
+            return PositionSkills.TryGetValue(position, out int skill) ? skill : position == Position ? AbsolutePlayerRating : AbsolutePlayerRating / 2;
+        }
+    }
+}
