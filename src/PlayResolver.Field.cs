@@ -165,7 +165,7 @@ public static partial class PlayResolver
     public static int CalculateOpenness(bool shifted, Player passer, Player target, Play defense, Play offense, Game game)
     {
         var cover = GetNearestDefender(target);
-        int openness = 52 + (target.Speed - cover.Speed) / 2 + (int)Math.Min(20f, target.DistanceTo(cover)) + passer.Intelligence / 5 - (shifted ? 10 : 0);
+        int openness = 56 + (target.Speed - cover.Speed) / 2 + (int)Math.Min(20f, target.DistanceTo(cover)) + passer.Intelligence / 5 - (shifted ? 10 : 0);
         return ArrayFactory.Clamp(openness, 0, 95);
     }
 

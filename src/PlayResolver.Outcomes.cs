@@ -17,7 +17,7 @@ public static partial class PlayResolver
     {
         if (tackler.EngagedInBlock)
             return false;
-        if (ArrayFactory.RandomInt(1, 100) <= 25 + (tackler.Tackling + tackler.Attributes.Strength - carrier.Agility - carrier.Attributes.Strength) / 4)
+        if (ArrayFactory.RandomInt(1, 100) <= 20 + (tackler.Tackling + tackler.Attributes.Strength - carrier.Agility - carrier.Attributes.Strength) / 4)
             return true;
         tackler.MissedTackle = true;
         if (!SuppressStats)
@@ -39,7 +39,7 @@ public static partial class PlayResolver
     public static bool IsIntercepted(Game game, Player interceptor, Player passer)
     {
         float distance = interceptor.DistanceTo(OffensePlayers.First(p => p.HasBall));
-        return distance < 15f && ArrayFactory.RandomInt(1, 1000) <= 10 + interceptor.Attributes.Hands / 2 - passer.Attributes.Intelligence / 4 - (int)(distance * 2);
+        return distance < 15f && ArrayFactory.RandomInt(1, 1000) <= 30 + interceptor.Attributes.Hands / 2 - passer.Attributes.Intelligence / 4 - (int)distance;
     }
 
     /// <summary>
@@ -107,13 +107,17 @@ public static partial class PlayResolver
         FirstDownLine = Math.Min(300, LineOfScrimmage + 30);
     }
 
-    /// <summary>The other team takes the ball at the spot, seen from its side of the field; behind its goal line it is a touchback at the 20.</summary>
+    /// <summary>
+    /// The other team takes the ball at the spot, seen from its side of the field: behind its own
+    /// goal line it is a touchback at the 20, at or past the other one it is on the goal line.
+    /// </summary>
     private static void TurnOver(Game game)
     {
         var team = game.OffensiveTeam;
         game.OffensiveTeam = game.DefensiveTeam;
         game.DefensiveTeam = team;
-        LineOfScrimmage = 300 - LineOfScrimmage <= 0 ? 60 : 300 - LineOfScrimmage;
+        int spot = 300 - LineOfScrimmage;
+        LineOfScrimmage = spot <= 0 ? 60 : Math.Min(300, spot);
         FirstDown();
     }
 
@@ -187,11 +191,19 @@ public static partial class PlayResolver
 
     public static void KillDrive(Game game) => RecordTurnover(game);
 
-    /// <summary>The defense takes the ball where the play ended: the line (reason) with the player who got it.</summary>
+    /// <summary>
+    /// The defense takes the ball where the play ended: the line (reason) with the player who got
+    /// it. A ball it takes in the other team's end zone is its touchdown, the try to follow.
+    /// </summary>
     public static void ChangePossession(Game game, Player recoverer, string reason, PlayData data)
     {
         AppendPlayByPlay(game, string.Format(reason, recoverer.ShortName), data);
         TurnOver(game);
+        if (LineOfScrimmage < 300)
+            return;
+        AddPoints(game, game.OffensiveTeam, 6);
+        if (!SuppressStats)
+            recoverer.GameStats.DefensiveTouchdowns += 1;
     }
 
     public static void Fumble(Game game, Player recoverer, string reason, PlayData data) => ChangePossession(game, recoverer, reason, data);

@@ -26,6 +26,10 @@ namespace FantasyFootball
             foreach (var layout in League.Layouts.Keys)
                 newLeague.DropDownItems.Add(layout, null, (s, e) => NewLeague(layout));
             league.DropDownItems.Add(newLeague);
+            league.DropDownItems.Add("Play Week", null, (s, e) => ShowRows(Competition.GameSession.PlayWeek().Select(g => new
+            {
+                Week = g.WeekNumber, Home = g.HomeTeam.TeamName, g.HomeScore, Away = g.AwayTeam.TeamName, g.AwayScore, g.Overtime
+            })));
             Controls.Add(Grid);
             Controls.Add(TextView);
             Controls.Add(Menus);

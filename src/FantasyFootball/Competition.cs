@@ -8,5 +8,8 @@ namespace FantasyFootball
         public static League GameSession;
 
         public static frmMain drr;
+
+        /// <summary>The game-simulation form, where a person calls plays.</summary>
+        public static frmGameSimulation drq;
     }
 }

@@ -282,7 +282,8 @@ namespace FantasyFootball
                             Abbreviation = Cities[id - 1].Substring(0, 3).ToUpperInvariant() + id,
                             Conference = conference.ConferenceName, Division = division.DivisionName,
                             GamesPerSeason = sizes[2][0], CPURun = id != 1,
-                            ActiveGamePlan = new GamePlan(), Playbook = Play.DefaultPlaybook()
+                            ActiveGamePlan = new GamePlan(), Playbook = Play.DefaultPlaybook(), Records = new Records(),
+                            SeasonStats = new PlayerStats(league.currentseason), PlayoffStats = new PlayerStats(league.currentseason)
                         };
                         foreach (Enums.Position position in Enum.GetValues(typeof(Enums.Position)))
                             for (int n = 0; n < FantasyFootball.Draft.PositionMinimum(position); n++)

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using FantasyFootball.Enums;
 
@@ -10,11 +11,25 @@ namespace FantasyFootball
         public PlayerStreaks RegularSeasonStreaks = new PlayerStreaks();
         /// <summary>His skill at each position he has played, where games have raised it.</summary>
         public Dictionary<Position, int> PositionSkills = new Dictionary<Position, int>();
+        /// <summary>How bad his injury is, 0 when healthy; he starts each half that much short of full energy.</summary>
+        public int InjurySeverity;
+        /// <summary>His best games.</summary>
+        public Records Records = new Records();
 
         /// <summary>His skill at a position: his rating at his own, half of it elsewhere, until games raise it.</summary>
         public int GetPositionSkill(Position position)
         {
             return PositionSkills.TryGetValue(position, out int skill) ? skill : position == Position ? AbsolutePlayerRating : AbsolutePlayerRating / 2;
         }
+
+        /// <summary>A game raises his skill at his position by one, up to 100.</summary>
+        public void IncrementPositionSkillFromGame()
+        {
+            PositionSkills[Position] = Math.Min(100, GetPositionSkill(Position) + 1);
+        }
+
+        public void AddGameToSeason(PlayerStats game) => SeasonStats.Add(game, true);
+
+        public void AddGameToPlayoffs(PlayerStats game) => PlayoffStats.Add(game, true);
     }
 }

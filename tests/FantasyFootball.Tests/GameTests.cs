@@ -1,0 +1,89 @@
+using System;
+using System.Linq;
+using FantasyFootball;
+using FantasyFootball.Enums;
+using Xunit;
+
+namespace FantasyFootball.Tests
+{
+    public class GameTests
+    {
+        [Fact]
+        public void PlayWeekPlaysTheWeeksGamesAndAppliesEachResultToTheStandings()
+        {
+            var league = League.CreateLeague("18 teams, 14 games");
+            var games = league.PlayWeek();
+            Assert.Equal(league.Schedule().GetGames().Count(g => g.WeekNumber == 1), games.Count);
+            Assert.Equal(2, league.CurrentWeek());
+            foreach (var game in games)
+            {
+                var home = game.HomeTeam.SeasonStats;
+                Assert.True(game.Simmed);
+                Assert.Equal(game.HomeScore, home.PointsFor);
+                Assert.Equal(game.AwayScore, home.PointsAgainst);
+                Assert.Equal(Math.Sign(game.HomeScore - game.AwayScore), home.Wins - home.Losses);
+                Assert.Equal(game.HomeScore == game.AwayScore ? 1 : 0, home.Ties);
+                Assert.Equal(game.AwayTeam.Players.Sum(p => p.SeasonStats.RushingYards), home.RushingYardsAgainst);
+                Assert.Equal(0, game.HomeTeam.PlayoffStats.Games + game.HomeTeam.Players.Sum(p => p.PlayoffStats.Games));
+            }
+        }
+
+        /// <summary>
+        /// Plays games between two teams whose offenses can hardly move the ball (kickers of the
+        /// given Strength) until one goes to overtime and ends as asked.
+        /// </summary>
+        private static Game PlayUntilOvertime(GameType type, int kickerStrength, Action<League> format, Func<Game, bool> until)
+        {
+            var league = League.CreateLeague("18 teams, 14 games");
+            format(league);
+            var home = league.Teams()[0];
+            var away = league.Teams()[1];
+            foreach (var player in home.Players.Concat(away.Players))
+            {
+                player.Speed = player.Position <= Position.C ? 0 : player.Speed;
+                player.Attributes.Intelligence = player.Position <= Position.C ? 0 : player.Attributes.Intelligence;
+                player.Attributes.Strength = player.Position == Position.K ? kickerStrength : player.Attributes.Strength;
+            }
+            for (int n = 0; n < 200; n++)
+            {
+                var game = new Game(home, away, type, 1);
+                PlayResolver.SimulateGame(game);
+                if (game.Overtime && until(game))
+                    return game;
+            }
+            throw new Exception("no game went to overtime and ended as asked");
+        }
+
+        [Fact]
+        public void EachOvertimeFormatDecidesOrLeavesATieAsItsCommentsSay()
+        {
+            // Kickers who never miss score on every possession, so regulation often ends level.
+            foreach (var format in new[] { OvertimeFormat.SuddenDeath, OvertimeFormat.ModifiedSuddenDeath, OvertimeFormat.UnlimitedExtraQuarters })
+            {
+                var game = PlayUntilOvertime(GameType.Playoffs, 1000, league => league.LeaguePlayoffOvertimeFormat = format, g => true);
+                Assert.NotEqual(game.HomeScore, game.AwayScore);
+            }
+            var tied = PlayUntilOvertime(GameType.RegularSeason, 60, league => league.LeagueOvertimeFormat = OvertimeFormat.OneExtraQuarter, g => g.HomeScore == g.AwayScore);
+            Assert.Equal(1, tied.HomeTeam.SeasonStats.Ties);
+            Assert.Equal(1, tied.AwayTeam.VersusTeamTies[tied.HomeTeamID]);
+        }
+
+        [Fact]
+        public void APlayoffFinalCrownsTheChampionInThePlayoffStatsAndEndsTheSeason()
+        {
+            Competition.drr = new frmMain();
+            var league = League.CreateLeague("18 teams, 14 games");
+            var game = new Game(league.Teams()[0], league.Teams()[1], GameType.Playoffs, 20) { PlayoffGameType = PlayoffGameType.LeagueChampionship };
+            PlayResolver.SimulateGame(game);
+            var champion = game.HomeScore > game.AwayScore ? game.HomeTeam : game.AwayTeam;
+            Assert.Equal(champion.TeamID, league.Schedule().ChampionTeamID);
+            Assert.Equal(LeagueState.EndOfYearAwards, league.GetLeagueState());
+            Assert.Equal(1, champion.PlayoffStats.Wins);
+            Assert.Equal(0, champion.SeasonStats.Wins);
+            Assert.Equal(1, champion.SeasonStats.SBWins);
+            Assert.All(champion.Players, p => Assert.Equal(league.CurrentSeason().ToString(), p.CareerStats.Championships_Years));
+            Assert.True(champion.Players.Sum(p => p.PlayoffStats.Games) > 0);
+            Assert.Equal(0, champion.Players.Sum(p => p.SeasonStats.Games));
+        }
+    }
+}
