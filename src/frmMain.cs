@@ -27,6 +27,10 @@ namespace FantasyFootball
             foreach (var layout in League.Layouts.Keys)
                 newLeague.DropDownItems.Add(layout, null, (s, e) => NewLeague(layout));
             league.DropDownItems.Add(newLeague);
+            league.DropDownItems.Add("Play Week", null, (s, e) => ShowRows(Competition.GameSession.PlayWeek().Select(g => new
+            {
+                Week = g.WeekNumber, Home = g.HomeTeam.TeamName, g.HomeScore, Away = g.AwayTeam.TeamName, g.AwayScore, g.Overtime
+            })));
             league.DropDownItems.Add("Free Agency Day", null, (s, e) => FreeAgencyDay());
             league.DropDownItems.Add("Advance To New Season", null, (s, e) => AdvanceToNewSeason());
             league.DropDownItems.Add("Reset Statistics", null, (s, e) => ResetStatistics());

@@ -10,5 +10,7 @@ namespace FantasyFootball
         public static frmMain drr;
 
         public static LeagueEngine Engine = new LeagueEngine();
+        /// <summary>The game-simulation form, where a person calls plays.</summary>
+        public static frmGameSimulation drq;
     }
 }

@@ -87,6 +87,7 @@ namespace FantasyFootball
         public int PreviousTeamID;
         [ProtoMember(29)]
         public string InjuryDesc;
+        /// <summary>How bad his injury is, 0 when healthy; he starts each half that much short of full energy.</summary>
         [ProtoMember(30)]
         public int InjurySeverity;
         [ProtoMember(31)]
