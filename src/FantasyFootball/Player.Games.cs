@@ -26,8 +26,18 @@ namespace FantasyFootball
             PositionSkills[Position] = Math.Min(100, GetPositionSkill(Position) + 1);
         }
 
-        public void AddGameToSeason(PlayerStats game) => SeasonStats.Add(game, true);
+        /// <summary>Adds a game's numbers to his season and career totals.</summary>
+        public void AddGameToSeason(PlayerStats game)
+        {
+            SeasonStats.Add(game, true);
+            CareerStats.Add(game, true);
+        }
 
-        public void AddGameToPlayoffs(PlayerStats game) => PlayoffStats.Add(game, true);
+        /// <summary>Adds a playoff game's numbers to his playoff and career playoff totals.</summary>
+        public void AddGameToPlayoffs(PlayerStats game)
+        {
+            PlayoffStats.Add(game, true);
+            CareerPlayoffStats.Add(game, true);
+        }
     }
 }

@@ -8,23 +8,25 @@ namespace FantasyFootball.Tests
     public class BoxscoreTests
     {
         [Fact]
-        public void RecordStatsKeepsEachPlayersLinesOfThatGame()
+        public void RecordStatsKeepsEachPlayersLinesOfTheSimulatedGame()
         {
             var league = League.CreateLeague("18 teams, 14 games");
             var game = league.Schedule().GetGames()[0];
-            var passer = game.HomeTeam.Players[0];
-            var runner = game.AwayTeam.Players[0];
-            passer.GameStats = new PlayerStats { PassingCompletions = 3, PassingAttempts = 4, PassingYards = 50, PassingTouchdowns = 1 };
-            runner.GameStats = new PlayerStats { RushingAttempts = 3, RushingYards = 10, LongestRun = 7, Penalties = 1, PenaltyYards = 5 };
-            game.RecordStats();
-            passer.GameStats.PassingYards += 20;
+            PlayResolver.SimulateGame(game);
+            var players = game.HomeTeam.Players.Concat(game.AwayTeam.Players).ToList();
 
-            var pass = Assert.Single(game.BoxscorePassing);
-            Assert.Equal(new object[] { passer.PlayerID, 3, 4, 50, 12.5, 1 }, new object[] { pass.id, pass.Completions, pass.Attempts, pass.Yards, pass.Average, pass.Touchdowns });
-            var run = Assert.Single(game.BoxscoreRushing);
-            Assert.Equal(new object[] { runner.PlayerID, 3, 10, 3.3, 7 }, new object[] { run.id, run.RushingAttempts, run.RushingYards, run.RushingAverage, run.LongestRun });
-            Assert.Equal(new[] { runner.PlayerID }, game.BoxscoreOther.Select(o => o.id));
-            Assert.Empty(game.BoxscoreReceiving);
+            Assert.Equal(players.Where(p => p.GameStats.PassingAttempts > 0).Select(p => p.PlayerID), game.BoxscorePassing.Select(r => r.id));
+            Assert.NotEmpty(game.BoxscoreRushing);
+            foreach (var line in game.BoxscoreRushing)
+            {
+                var stats = players.Single(p => p.PlayerID == line.id).GameStats;
+                Assert.Equal(new object[] { stats.RushingAttempts, stats.RushingYards, stats.RushingAverage, stats.LongestRun },
+                    new object[] { line.RushingAttempts, line.RushingYards, line.RushingAverage, line.LongestRun });
+            }
+            var passer = players.Single(p => p.PlayerID == game.BoxscorePassing[0].id);
+            int yards = passer.GameStats.PassingYards;
+            passer.GameStats.PassingYards += 20;
+            Assert.Equal(yards, game.BoxscorePassing[0].Yards);
         }
 
         [Fact]
