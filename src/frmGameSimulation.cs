@@ -1,19 +1,56 @@
+using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace FantasyFootball
 {
     /// <summary>
-    /// The game-simulation form where a person calls a team's plays (issue 6). Until then it only
-    /// keeps the pick: a game played with Play Week never waits on it.
+    /// The game played with the user calling plays: the score, the play-by-play, and at each snap
+    /// the user's plays for his side to pick from. Closing it hands the calls back to the computer.
     /// </summary>
-    public partial class frmGameSimulation : Form
+    public class frmGameSimulation : Form
     {
+        private readonly Game game;
+        private Team team;
         private Play pick;
+        public readonly Label Score = new Label { Dock = DockStyle.Top, Height = 24 };
+        public readonly ListBox Plays = new ListBox { Dock = DockStyle.Left, Width = 220 };
+        public readonly Button CallPlay = new Button { Dock = DockStyle.Bottom, Text = "Call Play", Height = 30 };
+        public readonly TextBox PlayByPlay = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical };
 
-        /// <summary>Asks for the team's call for the side, clearing the last pick.</summary>
-        public void hqy(Team team, string side) => pick = null;
+        public frmGameSimulation(Game game)
+        {
+            this.game = game;
+            Text = game.AwayTeam.TeamName + " at " + game.HomeTeam.TeamName;
+            Width = 800;
+            Height = 600;
+            Plays.Format += (s, e) => e.Value = ((Play)e.ListItem).Name;
+            CallPlay.Click += (s, e) => pick = Plays.SelectedItem as Play;
+            Plays.DoubleClick += (s, e) => pick = Plays.SelectedItem as Play;
+            FormClosing += (s, e) =>
+            {
+                if (team != null)
+                    team.CallPlays = false;
+            };
+            Controls.Add(PlayByPlay);
+            Controls.Add(Plays);
+            Controls.Add(CallPlay);
+            Controls.Add(Score);
+        }
 
-        /// <summary>The pick, null until one is made; the same pick until the next hqy.</summary>
+        /// <summary>Lists the team's plays for the side (offense or defense) and clears the pick.</summary>
+        public void hqy(Team team, string side)
+        {
+            this.team = team;
+            pick = null;
+            string defense = StringLookup.iwi(-702615536);
+            Plays.Items.Clear();
+            Plays.Items.AddRange(team.Playbook.Where(p => (p.Type == defense) == (side == defense)).ToArray<object>());
+            Score.Text = game.AwayTeam.TeamName + " " + game.AwayScore + "   " + game.HomeTeam.TeamName + " " + game.HomeScore + "   (" + team.TeamName + ": " + (side == defense ? "defense" : "offense") + ")";
+            PlayByPlay.Lines = game.GamePlayData.SelectMany(d => d.Messages).Reverse().ToArray();
+        }
+
+        /// <summary>The picked play, or null until one is picked; the same pick until the next hqy.</summary>
         public Play hqr() => pick;
     }
 }

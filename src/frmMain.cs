@@ -31,6 +31,7 @@ namespace FantasyFootball
             {
                 Week = g.WeekNumber, Home = g.HomeTeam.TeamName, g.HomeScore, Away = g.AwayTeam.TeamName, g.AwayScore, g.Overtime
             })));
+            league.DropDownItems.Add("Play Game (Call Plays)", null, (s, e) => PlayGame());
             league.DropDownItems.Add("Free Agency Day", null, (s, e) => FreeAgencyDay());
             league.DropDownItems.Add("Advance To New Season", null, (s, e) => AdvanceToNewSeason());
             league.DropDownItems.Add("Reset Statistics", null, (s, e) => ResetStatistics());
@@ -157,6 +158,26 @@ namespace FantasyFootball
         }
 
         /// <summary>Runs one free agency day and shows its signings, its news and the new state.</summary>
+        /// <summary>
+        /// Plays the user's team's next unplayed game with the user calling its plays in the
+        /// game-simulation form, then shows the schedule with its score.
+        /// </summary>
+        public void PlayGame()
+        {
+            var team = Competition.GameSession.Teams().First(t => !t.CPURun);
+            var game = Competition.GameSession.Schedule().GetGames().Where(g => !g.Simmed && (g.HomeTeam == team || g.AwayTeam == team)).OrderBy(g => g.WeekNumber).FirstOrDefault();
+            if (game == null)
+            {
+                ShowText(team.TeamName + " have no game left to play.");
+                return;
+            }
+            team.CallPlays = true;
+            Competition.drq = new frmGameSimulation(game);
+            Competition.drq.Show(this);
+            PlayResolver.SimulateGame2(game);
+            gzd();
+        }
+
         /// <summary>Zeroes the season's statistics and the league-wide counters.</summary>
         public void ResetStatistics()
         {
