@@ -13,6 +13,7 @@ namespace FantasyFootball
         private readonly Game game;
         private Team team;
         private Play pick;
+        private Play[] listed = new Play[0];
         public readonly Label Score = new Label { Dock = DockStyle.Top, Height = 24 };
         public readonly ListBox Plays = new ListBox { Dock = DockStyle.Left, Width = 220 };
         public readonly Button CallPlay = new Button { Dock = DockStyle.Bottom, Text = "Call Play", Height = 30 };
@@ -24,9 +25,8 @@ namespace FantasyFootball
             Text = game.AwayTeam.TeamName + " at " + game.HomeTeam.TeamName;
             Width = 800;
             Height = 600;
-            Plays.Format += (s, e) => e.Value = ((Play)e.ListItem).Name;
-            CallPlay.Click += (s, e) => pick = Plays.SelectedItem as Play;
-            Plays.DoubleClick += (s, e) => pick = Plays.SelectedItem as Play;
+            CallPlay.Click += (s, e) => Pick();
+            Plays.DoubleClick += (s, e) => Pick();
             FormClosing += (s, e) =>
             {
                 if (team != null)
@@ -44,10 +44,17 @@ namespace FantasyFootball
             this.team = team;
             pick = null;
             string defense = StringLookup.iwi(-702615536);
+            listed = team.Playbook.Where(p => (p.Type == defense) == (side == defense)).ToArray();
             Plays.Items.Clear();
-            Plays.Items.AddRange(team.Playbook.Where(p => (p.Type == defense) == (side == defense)).ToArray<object>());
+            Plays.Items.AddRange(listed.Select(p => p.Name).ToArray<object>());
             Score.Text = game.AwayTeam.TeamName + " " + game.AwayScore + "   " + game.HomeTeam.TeamName + " " + game.HomeScore + "   (" + team.TeamName + ": " + (side == defense ? "defense" : "offense") + ")";
             PlayByPlay.Lines = game.GamePlayData.SelectMany(d => d.Messages).Reverse().ToArray();
+        }
+
+        private void Pick()
+        {
+            if (Plays.SelectedIndex >= 0)
+                pick = listed[Plays.SelectedIndex];
         }
 
         /// <summary>The picked play, or null until one is picked; the same pick until the next hqy.</summary>

@@ -37,7 +37,15 @@ namespace FantasyFootball
             league.DropDownItems.Add("Reset Statistics", null, (s, e) => ResetStatistics());
             var reports = AddMenu("Reports");
             reports.DropDownItems.Add("Boxscore", null, (s, e) => ShowBoxscore());
-            reports.DropDownItems.Add("Career Stats", null, (s, e) => ShowCareerStats());
+            var career = new ToolStripMenuItem("Career Stats");
+            career.DropDownItems.Add("...");
+            career.DropDownOpening += (s, e) =>
+            {
+                career.DropDownItems.Clear();
+                foreach (var player in Competition.GameSession.Teams().First(t => !t.CPURun).Players)
+                    career.DropDownItems.Add(player.FullNameWithPosition, null, (s2, e2) => ShowText(player.FullNameWithPosition + Environment.NewLine + player.CareerStatsPage(false)));
+            };
+            reports.DropDownItems.Add(career);
             var ranked = new ToolStripMenuItem("Ranked Players");
             var quals = new ToolStripMenuItem("Passer Qualifier") { CheckOnClick = true };
             var colon = new ToolStripMenuItem("\"Name:\" Form") { CheckOnClick = true };
@@ -92,13 +100,6 @@ namespace FantasyFootball
             }
             ShowText("Week " + game.WeekNumber + ": " + game.HomeTeam.TeamName + " " + game.HomeScore + ", " + game.AwayTeam.TeamName + " " + game.AwayScore + Environment.NewLine +
                 JsonConvert.SerializeObject(new { game.BoxscorePassing, game.BoxscoreRushing, game.BoxscoreReceiving, game.BoxscoreKicking, game.BoxscorePunting, game.BoxscoreSpecialTeams, game.BoxscoreOther }, Formatting.Indented));
-        }
-
-        /// <summary>The career page of the user's team's player with the most games.</summary>
-        public void ShowCareerStats()
-        {
-            var player = Competition.GameSession.Teams().First(t => !t.CPURun).Players.OrderByDescending(p => p.CareerStats.Games).First();
-            ShowText(player.FullNameWithPosition + Environment.NewLine + player.CareerStatsPage(false));
         }
 
         /// <summary>Replaces the menu's items after the first keep with one per conference of the league, each filled by fill.</summary>
