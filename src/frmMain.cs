@@ -158,7 +158,6 @@ namespace FantasyFootball
             }));
         }
 
-        /// <summary>Runs one free agency day and shows its signings, its news and the new state.</summary>
         /// <summary>
         /// Plays the user's team's next unplayed game with the user calling its plays in the
         /// game-simulation form, then shows the schedule with its score.
@@ -187,6 +186,7 @@ namespace FantasyFootball
             ShowText("The season's statistics and counters are reset.");
         }
 
+        /// <summary>Runs one free agency day and shows its signings, its news and the new state.</summary>
         public void FreeAgencyDay()
         {
             var league = Competition.GameSession;
