@@ -38,7 +38,7 @@ namespace FantasyFootball
         public Schedule oif() => Schedule();
 
         /// <summary>The player with this id, on a roster or a free agent, or null.</summary>
-        public Player GetPlayer(int playerId) => teams.SelectMany(t => t.Players).Concat(freeagents).FirstOrDefault(p => p.PlayerID == playerId);
+        public Player GetPlayer(int playerId) => Players.Concat(freeagents).FirstOrDefault(p => p.PlayerID == playerId);
         public Player ohg(int playerId) => GetPlayer(playerId);
 
         /// <summary>The team with this name, or null.</summary>

@@ -13,7 +13,7 @@ namespace FantasyFootball
         public void CleanPlayerStatistics()
         {
             League league = Competition.GameSession;
-            foreach (Player player in league.Teams().SelectMany(t => t.Players))
+            foreach (Player player in league.Players)
             {
                 if (player.SeasonStats == null || player.SeasonStats.Games == 0)
                     player.SeasonStats = new PlayerStats(league.CurrentSeason()) { Team = player.TeamID };
@@ -29,7 +29,7 @@ namespace FantasyFootball
         public void ConductRandomContractCheck()
         {
             League league = Competition.GameSession;
-            var players = league.Teams().SelectMany(t => t.Players).ToList();
+            var players = league.Players.ToList();
             if (players.Count == 0)
                 return;
             Player player = players[ArrayFactory.RandomInt(0, players.Count - 1)];
