@@ -13,13 +13,16 @@ namespace FantasyFootball.Tests
             return league.Schedule().GetGames()[0];
         }
 
-        /// <summary>Snaps the call for the home team at its own 25 until the play ends as asked, with fresh game stats and score each time.</summary>
+        /// <summary>Snaps the call for the home team at its own 25 until the play ends as asked, with fresh game stats, energy and score each time.</summary>
         private static PlayData Snap(Game game, string offense, string defense, Func<PlayData, bool> until, int line = 75)
         {
             for (int n = 0; n < 2000; n++)
             {
                 foreach (var player in game.HomeTeam.Players.Concat(game.AwayTeam.Players))
+                {
                     player.GameStats = new PlayerStats();
+                    player.Energy = 100;
+                }
                 game.OffensiveTeam = game.HomeTeam;
                 game.DefensiveTeam = game.AwayTeam;
                 game.HomeScore = 0;
