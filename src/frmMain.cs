@@ -150,7 +150,7 @@ namespace FantasyFootball
         public void gzd()
         {
             var league = Competition.GameSession;
-            Text = "Football League - " + league.CurrentSeason() + " - " + league.GetLeagueState();
+            ShowTitle();
             ShowRows(league.Schedule().GetGames().OrderBy(g => g.WeekNumber).Select(g => new
             {
                 Week = g.WeekNumber, Home = g.HomeTeam.TeamName, Away = g.AwayTeam.TeamName,
@@ -198,8 +198,14 @@ namespace FantasyFootball
                 text += Environment.NewLine + player.FullNameWithPosition + " signs with the " + player.Team.TeamName + ": " + player.ContractYears + " years, " + ArrayFactory.FormatMoney(player.Salary);
             foreach (var article in league.NewsArticles().Skip(news))
                 text += Environment.NewLine + Environment.NewLine + article.ArticleHeader + Environment.NewLine + article.ArticleText;
-            Text = "Football League - " + league.CurrentSeason() + " - " + league.GetLeagueState();
+            ShowTitle();
             ShowText(text);
+        }
+
+        /// <summary>The window's title: the league's season and state.</summary>
+        private void ShowTitle()
+        {
+            Text = "Football League - " + Competition.GameSession.CurrentSeason() + " - " + Competition.GameSession.GetLeagueState();
         }
 
         /// <summary>Shows a table, or a list of rows whose properties are the columns.</summary>
