@@ -146,12 +146,12 @@ namespace FantasyFootball
                 "Season " + league.CurrentSeason() + ": " + league.GetTeam(1).TeamName);
         }
 
-        /// <summary>Refreshes the window: the current season's schedule.</summary>
+        /// <summary>Refreshes the window: the current season's schedule, then the playoff games made so far.</summary>
         public void gzd()
         {
             var league = Competition.GameSession;
             ShowTitle();
-            ShowRows(league.Schedule().GetGames().OrderBy(g => g.WeekNumber).Select(g => new
+            ShowRows(league.Schedule().GetGames().OrderBy(g => g.WeekNumber).Concat(league.Schedule().PendingGames().Where(g => g != null)).Select(g => new
             {
                 Week = g.WeekNumber, Home = g.HomeTeam.TeamName, Away = g.AwayTeam.TeamName,
                 Score = g.Simmed ? g.HomeScore + " - " + g.AwayScore : ""
@@ -165,7 +165,8 @@ namespace FantasyFootball
         public void PlayGame()
         {
             var team = Competition.GameSession.Teams().First(t => !t.CPURun);
-            var game = Competition.GameSession.Schedule().GetGames().Where(g => !g.Simmed && (g.HomeTeam == team || g.AwayTeam == team)).OrderBy(g => g.WeekNumber).FirstOrDefault();
+            var games = Competition.GameSession.Schedule().GetGames();
+            var game = (games.All(g => g.Simmed) ? Competition.GameSession.PlayoffGames() : games).Where(g => !g.Simmed && (g.HomeTeam == team || g.AwayTeam == team)).OrderBy(g => g.WeekNumber).FirstOrDefault();
             if (game == null)
             {
                 ShowText(team.TeamName + " have no game left to play.");

@@ -49,10 +49,13 @@ namespace FantasyFootball
         public int CurrentWeek() => mostrecentweekprocessed + 1;
         public int ojm() => CurrentWeek();
 
-        /// <summary>Plays every unplayed game of the current week and moves on to the next week; the games it played.</summary>
+        /// <summary>
+        /// Plays every unplayed game of the current week and moves on to the next week, or, once
+        /// the regular season is played, the playoff round; the games it played.
+        /// </summary>
         public List<Game> PlayWeek()
         {
-            var games = Schedule().GetGames().Where(g => g.WeekNumber == CurrentWeek() && !g.Simmed).ToList();
+            var games = Schedule().GetGames().All(g => g.Simmed) ? PlayoffGames() : Schedule().GetGames().Where(g => g.WeekNumber == CurrentWeek() && !g.Simmed).ToList();
             foreach (var game in games)
                 PlayResolver.SimulateGame(game);
             if (CurrentWeek() <= weekcount)

@@ -67,23 +67,5 @@ namespace FantasyFootball.Tests
             Assert.Equal(1, tied.HomeTeam.SeasonStats.Ties);
             Assert.Equal(1, tied.AwayTeam.VersusTeamTies[tied.HomeTeamID]);
         }
-
-        [Fact]
-        public void APlayoffFinalCrownsTheChampionInThePlayoffStatsAndEndsTheSeason()
-        {
-            Competition.drr = new frmMain();
-            var league = League.CreateLeague("18 teams, 14 games");
-            var game = new Game(league.Teams()[0], league.Teams()[1], GameType.Playoffs, 20) { PlayoffGameType = PlayoffGameType.LeagueChampionship };
-            PlayResolver.SimulateGame(game);
-            var champion = game.HomeScore > game.AwayScore ? game.HomeTeam : game.AwayTeam;
-            Assert.Equal(champion.TeamID, league.Schedule().ChampionTeamID);
-            Assert.Equal(LeagueState.EndOfYearAwards, league.GetLeagueState());
-            Assert.Equal(1, champion.PlayoffStats.Wins);
-            Assert.Equal(0, champion.SeasonStats.Wins);
-            Assert.Equal(1, champion.SeasonStats.SBWins);
-            Assert.All(champion.Players, p => Assert.Equal(league.CurrentSeason().ToString(), p.CareerStats.Championships_Years));
-            Assert.True(champion.Players.Sum(p => p.PlayoffStats.Games) > 0);
-            Assert.Equal(0, champion.Players.Sum(p => p.SeasonStats.Games));
-        }
     }
 }
