@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using FantasyFootball.Enums;
 using Newtonsoft.Json;
 
 namespace FantasyFootball
@@ -187,10 +188,17 @@ namespace FantasyFootball
             ShowText("The season's statistics and counters are reset.");
         }
 
-        /// <summary>Runs one free agency day and shows its signings, its news and the new state.</summary>
+        /// <summary>
+        /// Runs one free agency day and shows its signings, its news and the new state. The staff
+        /// signing week goes on to the pre-draft days, and a ready draft class to the regular days.
+        /// </summary>
         public void FreeAgencyDay()
         {
             var league = Competition.GameSession;
+            if (league.GetLeagueState() == LeagueState.StaffSigningWeek1)
+                league.SetLeagueState(LeagueState.PreDraftFreeAgencyDay1);
+            else if (league.GetLeagueState() == LeagueState.Scouting || league.GetLeagueState() == LeagueState.Draft)
+                league.SetLeagueState(LeagueState.FreeAgencyDay1);
             var pool = league.FreeAgents().ToList();
             int news = league.NewsArticles().Count;
             league.RunFreeAgencyPhase();

@@ -27,13 +27,22 @@ namespace FantasyFootball.Tests
         }
 
         [Fact]
-        public void LastPreDraftDayPreparesTheDraftClassAndMovesToScouting()
+        public void AfterANewSeasonTheItemRunsThePreDraftDaysThenTheRegularDays()
         {
-            var league = League.CreateLeague("18 teams, 14 games");
-            league.SetLeagueState(LeagueState.PreDraftFreeAgencyDay5);
-            league.RunFreeAgencyPhase();
+            var main = new frmMain();
+            var league = Competition.GameSession;
+            league.AdvanceToNewSeason();
+            main.FreeAgencyDay();
+            Assert.Equal(LeagueState.PreDraftFreeAgencyDay2, league.GetLeagueState());
+            for (int day = 2; day <= 5; day++)
+                main.FreeAgencyDay();
             Assert.Equal(LeagueState.Scouting, league.GetLeagueState());
-            Assert.NotEmpty(league.DraftablePlayers());
+            Assert.Equal(league.Teams().Count * (league.NumberOfDraftRounds() + 5), league.DraftablePlayers().Count);
+            main.FreeAgencyDay();
+            Assert.Equal(LeagueState.FreeAgencyDay2, league.GetLeagueState());
+            for (int day = 2; day <= 5; day++)
+                main.FreeAgencyDay();
+            Assert.Equal(LeagueState.TrainingCamps, league.GetLeagueState());
         }
 
         [Fact]
