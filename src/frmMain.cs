@@ -166,8 +166,7 @@ namespace FantasyFootball
         public void PlayGame()
         {
             var team = Competition.GameSession.Teams().First(t => !t.CPURun);
-            var games = Competition.GameSession.Schedule().GetGames();
-            var game = (games.All(g => g.Simmed) ? Competition.GameSession.PlayoffGames() : games).Where(g => !g.Simmed && (g.HomeTeam == team || g.AwayTeam == team)).OrderBy(g => g.WeekNumber).FirstOrDefault();
+            var game = Competition.GameSession.Schedule().GetGames().Concat(Competition.GameSession.PlayoffGames()).Where(g => !g.Simmed && (g.HomeTeam == team || g.AwayTeam == team)).OrderBy(g => g.WeekNumber).FirstOrDefault();
             if (game == null)
             {
                 ShowText(team.TeamName + " have no game left to play.");

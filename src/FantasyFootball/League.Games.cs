@@ -55,7 +55,9 @@ namespace FantasyFootball
         /// </summary>
         public List<Game> PlayWeek()
         {
-            var games = Schedule().GetGames().All(g => g.Simmed) ? PlayoffGames() : Schedule().GetGames().Where(g => g.WeekNumber == CurrentWeek() && !g.Simmed).ToList();
+            var games = Schedule().GetGames().Where(g => g.WeekNumber == CurrentWeek() && !g.Simmed).ToList();
+            if (games.Count == 0)
+                games = PlayoffGames();
             foreach (var game in games)
                 PlayResolver.SimulateGame(game);
             if (CurrentWeek() <= weekcount)

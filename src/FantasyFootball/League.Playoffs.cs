@@ -33,8 +33,9 @@ namespace FantasyFootball
         {
             var store = Schedule().PendingGames();
             var made = store.Where(g => g != null).ToList();
-            if (made.Any(g => !g.Simmed))
-                return made.Where(g => !g.Simmed).ToList();
+            var unplayed = made.Where(g => !g.Simmed).ToList();
+            if (unplayed.Count > 0)
+                return unplayed;
             if (Schedule().GetGames().Any(g => !g.Simmed) || made.Any(g => g.PlayoffGameType == Enums.PlayoffGameType.LeagueChampionship))
                 return new List<Game>();
             var losers = new HashSet<int>(made.Select(g => g.HomeScore > g.AwayScore ? g.AwayTeamID : g.HomeTeamID));
