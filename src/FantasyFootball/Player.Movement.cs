@@ -82,14 +82,14 @@ namespace FantasyFootball
         /// <summary>
         /// Stays on the defender he blocks, or picks up the nearest one a few steps away that nobody
         /// else is on, and steps in front of him. Within reach the defender is held when a draw falls
-        /// under his Blocking, or still is from the last frame. A quarterback, and a receiver still
-        /// on his route on a pass, do not block.
+        /// under his Blocking, or still is from the last frame. A quarterback, the man with the ball,
+        /// and a receiver still on his route on a pass, do not block.
         /// </summary>
         public void Block(List<Player> defenders, Play play)
         {
             var defender = OnMan ? blocked : defenders.Where(d => !d.EngagedInBlock && DistanceTo(d) < 10f && (d.BlockedBy == null || !d.BlockedBy.OnMan)).OrderBy(DistanceTo).FirstOrDefault();
             bool onRoute = play.Type == StringLookup.Get(-702635754) && Actions.Any(a => !a.Complete);
-            if (Position == Position.QB || onRoute || defender == null)
+            if (Position == Position.QB || HasBall || onRoute || defender == null)
                 return;
             if (!(defender.EngagedInBlock && defender.BlockedBy == this) && DistanceTo(defender) < 6f && ArrayFactory.RandomInt(1, 100) <= Blocking)
                 defender.EngagedInBlock = true;

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using FantasyFootball.Enums;
 using FantasyFootball;
 using Xunit;
 
@@ -64,6 +66,25 @@ namespace FantasyFootball.Tests
             Assert.Equal(receiver.GameStats.ReceivingYards, passer.GameStats.PassingYards);
             Assert.Equal(75 + 3 * passer.GameStats.PassingYards, PlayResolver.LineOfScrimmage);
             Assert.True(data.MaxFrame > 0 && data.BallEnd != null);
+        }
+
+        [Fact]
+        public void TheCarrierOnHisRouteRunsPastADefenderBesideHimAndLeavesHimFree()
+        {
+            var game = NewGame();
+            var carrier = game.HomeTeam.Players.First(p => p.Position == Position.RB);
+            var defender = game.AwayTeam.Players.First(p => p.Position != Position.QB);
+            carrier.LineUp(90, 90);
+            defender.LineUp(93, 92);
+            carrier.HasBall = true;
+            carrier.Blocking = 100;
+            carrier.Energy = 100;
+            carrier.Actions.Add(new Action(false, StringLookup.Get(-702675006), 0, 0, 90, 120));
+            PlayResolver.DefensePlayers = new List<Player> { defender };
+            PlayResolver.cPlayerTraits(carrier, carrier, 1, game.HomeTeam.Playbook.First(p => p.Name == "Dive"));
+            Assert.False(defender.EngagedInBlock);
+            Assert.Null(defender.BlockedBy);
+            Assert.True(carrier.Y > 90 && carrier.X == 90);
         }
 
         [Fact]
