@@ -134,8 +134,8 @@ public static partial class PlayResolver
 
     /// <summary>
     /// Moves an offensive player one frame of a run: his route, then the ball carrier runs and the
-    /// others block and lead him; the carrier blocks nobody, on his route or after it. A PowerRunner carries a tackler a unit further each frame one is
-    /// on him.
+    /// others block and lead him; the carrier blocks nobody, on his route or after it. A
+    /// PowerRunner carries a tackler a unit further each frame one is on him.
     /// </summary>
     public static void cPlayerTraits(Player item, Player carrier, int frame, Play play)
     {

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using FantasyFootball.Enums;
 using FantasyFootball;
+using FantasyFootball.Enums;
 using Xunit;
 
 namespace FantasyFootball.Tests
@@ -78,7 +78,6 @@ namespace FantasyFootball.Tests
             defender.LineUp(93, 92);
             carrier.HasBall = true;
             carrier.Blocking = 100;
-            carrier.Energy = 100;
             carrier.Actions.Add(new Action(false, StringLookup.Get(-702675006), 0, 0, 90, 120));
             PlayResolver.DefensePlayers = new List<Player> { defender };
             PlayResolver.cPlayerTraits(carrier, carrier, 1, game.HomeTeam.Playbook.First(p => p.Name == "Dive"));
