@@ -223,10 +223,10 @@ namespace FantasyFootball
                                 {
                                     var topPlayers = Competition.GameSession.PlayersForSale();
                                     var playersAtPosition = topPlayers.Where(a => a.Position == plyr.Position).OrderByDescending(a => a.Salary);
-                                    // This needs at least one player for sale at this position,
-                                    // because Average throws on an empty sequence. Take(5)
+                                    // With no player for sale at this position the average is 0,
+                                    // so the tag salary below is 120% of the current one. Take(5)
                                     // averages fewer salaries when fewer exist.
-                                    var avgSalary = playersAtPosition.Select(a => a.Salary).Take(5).Average();
+                                    var avgSalary = playersAtPosition.Select(a => a.Salary).Take(5).DefaultIfEmpty().Average();
                                     var tagSalary = plyr.Salary * 1.2;
                                     
                                     // The tag salary is the larger of the top-five average and

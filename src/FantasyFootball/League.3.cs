@@ -47,16 +47,15 @@ namespace FantasyFootball
 						qual = (int)(0.65 * baseplayers.Max(v => v.SeasonStats.PassingAttempts));
 					}
 				}
-				// The two switches map the same keys to different orderings. The result for a key
-				// depends on whether it arrived in the ": " form or bare. A key matching neither
-				// switch leaves the list empty.
+				// The two switches rank each key by the same value and differ only in how ties are
+				// broken. A key matching neither switch leaves the list empty.
 				if (reportname.EndsWith(" "))
                     switch (reportname.Replace(": ", string.Empty))
                     {
                         case Localization.Stats.Alphabetically:
-                            // This form sorts names Z-A by PlayerName alone. Equal names keep
+                            // This form sorts names A-Z by PlayerName alone. Equal names keep
                             // their order from Players because LINQ ordering is stable.
-                            tPlayers = baseplayers.OrderByDescending(w => w.PlayerName).ToList();
+                            tPlayers = baseplayers.OrderBy(w => w.PlayerName).ToList();
                             break;
                         case Localization.Stats.Position:
                             // Last and first name break ties, so players sharing a position value
@@ -135,12 +134,12 @@ namespace FantasyFootball
 							tPlayers = baseplayers.OrderByDescending(end => end.PlayerValue).ThenBy(fgm => fgm.PlayerName).ThenBy(fgm => fgm.FirstName).ToList();
 							break;
 						case Localization.Stats.Speed:
-							// Sort players by Severity
-							tPlayers = baseplayers.OrderByDescending(hnd => hnd.InjurySeverity).ThenBy(jer => jer.PlayerName).ThenBy(jer => jer.FirstName).ToList();
+							// Sort players by speed
+							tPlayers = baseplayers.OrderByDescending(hnd => hnd.Speed).ThenBy(jer => jer.PlayerName).ThenBy(jer => jer.FirstName).ToList();
 							break;
 						case Localization.Stats.Blocking:
-							// Sort players by pass attempts
-							tPlayers = baseplayers.OrderByDescending(krl => krl.GameStats.PassingAttempts).ThenBy(kry => kry.LastName).ThenBy(let => let.FirstName).ToList();
+							// Sort players by blocking
+							tPlayers = baseplayers.OrderByDescending(krl => krl.Blocking).ThenBy(kry => kry.LastName).ThenBy(let => let.FirstName).ToList();
 							break;
 						case Localization.Stats.Tackling:
 							// Sort players by tackling
@@ -155,36 +154,36 @@ namespace FantasyFootball
 							tPlayers = baseplayers.OrderByDescending(ovr => ovr.GameStats.FGAttempted).ThenBy(pbl => pbl.LastName).ThenBy(ty => ty.FirstName).ToList();
 							break;
 						case Localization.Stats.FGAvg:
-							// Sort players by tackles
-							tPlayers = baseplayers.OrderByDescending(pen => pen.GameStats.Tackles).ThenBy(per => per.LastName).ThenBy(pnk => pnk.FirstName).ToList();
+							// Sort players by field goal average
+							tPlayers = baseplayers.OrderByDescending(pen => pen.SeasonStats.FGAvg).ThenBy(per => per.LastName).ThenBy(pnk => pnk.FirstName).ToList();
 							break;
 						case Localization.Stats.FGMade:
-							// Sort players by passing yards
-							tPlayers = baseplayers.OrderByDescending(pos => pos.SeasonStats.PassingYards).ThenBy(flo => flo.LastName).ThenBy(fghi => fghi.FirstName).ToList();
+							// Sort players by field goals made
+							tPlayers = baseplayers.OrderByDescending(pos => pos.SeasonStats.FGMade).ThenBy(flo => flo.LastName).ThenBy(fghi => fghi.FirstName).ToList();
 							break;
 						case Localization.Stats.Impact:
 							// Sort players by rushing yards
 							tPlayers = baseplayers.OrderByDescending(prl => prl.SeasonStats.RushingYards).ThenBy(et => et.LastName).ThenBy(fbhgfe => fbhgfe.FirstName).ToList();
 							break;
 						case Localization.Stats.Passing:
-							// Sort players by sacks
-							tPlayers = baseplayers.OrderByDescending(sacks => sacks.SeasonStats.SacksTotal).ThenBy(brtu => brtu.LastName).ThenBy(prt => prt.FirstName).ToList();
+							// Sort players by passing yards
+							tPlayers = baseplayers.OrderByDescending(sacks => sacks.SeasonStats.PassingYards).ThenBy(brtu => brtu.LastName).ThenBy(prt => prt.FirstName).ToList();
 							break;
 						case Localization.Stats.Rushing:
-							// Sort players by sacks
-							tPlayers = baseplayers.OrderByDescending(sacks => sacks.SeasonStats.SacksTotal).ThenBy(sck => sck.LastName).ThenBy(@set => @set.FirstName).ToList();
+							// Sort players by rushing yards
+							tPlayers = baseplayers.OrderByDescending(sacks => sacks.SeasonStats.RushingYards).ThenBy(sck => sck.LastName).ThenBy(@set => @set.FirstName).ToList();
 							break;
 						case Localization.Stats.Sacks:
-							// Sort players by field goals made
-							tPlayers = baseplayers.OrderByDescending(fgm => fgm.SeasonStats.FGMade).ThenBy(sfm => sfm.LastName).ThenBy(sfn => sfn.FirstName).ToList();
+							// Sort players by sacks
+							tPlayers = baseplayers.OrderByDescending(fgm => fgm.SeasonStats.SacksTotal).ThenBy(sfm => sfm.LastName).ThenBy(sfn => sfn.FirstName).ToList();
 							break;
 						case Localization.Stats.Splash:
-							// Sort players by return yards
-							tPlayers = baseplayers.OrderByDescending(yc => yc.SeasonStats.ReturningYards).ThenBy(rtd => rtd.LastName).ThenBy(rtdd => rtdd.FirstName).ToList();
+							// Sort players by splash plays
+							tPlayers = baseplayers.OrderByDescending(yc => yc.SeasonStats.SplashPlays).ThenBy(rtd => rtd.LastName).ThenBy(rtdd => rtdd.FirstName).ToList();
 							break;
 						case Localization.Stats.Tackles:
-							// Sort players by interceptions
-							tPlayers = baseplayers.OrderByDescending(sal => sal.SeasonStats.Interceptions).ThenBy(sfp => sfp.LastName).ThenBy(frm => frm.FirstName).ToList();
+							// Sort players by tackles
+							tPlayers = baseplayers.OrderByDescending(sal => sal.SeasonStats.Tackles).ThenBy(sfp => sfp.LastName).ThenBy(frm => frm.FirstName).ToList();
 							break;
 						case Localization.Stats.TDs:
 							// Sort players by passing touchdowns

@@ -132,21 +132,21 @@ namespace FantasyFootball
                 if (string.IsNullOrEmpty(rosterFilter) || rosterFilter == "Active Rosters Only")
                 {
                     // Keeps players whose TeamID is no higher than the TeamID of the last active
-                    // team in this conference, in TeamID order. Last throws if the conference has
-                    // no active team and there is at least one player to test. CFB players are
-                    // dropped only when the conference is Conference.NFL.
-                    players = AllPlayers().Where(x => x.TeamID <= teams.OrderBy(l => l.TeamID).Where(j => j.Active && j.Conference == conference.ConferenceName).Last().TeamID && (conference == Conference.NFL ? !x.IsCFB : true)).ToList();
+                    // team in this conference (any, when none is given), in TeamID order. Last throws
+                    // if the conference has no active team and there is at least one player to test.
+                    // CFB players are dropped only when the conference is Conference.NFL.
+                    players = AllPlayers().Where(x => x.TeamID <= teams.OrderBy(l => l.TeamID).Where(j => j.Active && (conference == null || j.Conference == conference.ConferenceName)).Last().TeamID && (conference == Conference.NFL ? !x.IsCFB : true)).ToList();
                 }
                 else if (rosterFilter == "Injured Contract Status")
                 {
                     // This filter and the free-agent one below already require TeamID != 0 and the
-                    // given conference. The assignedOnly and conference steps further down
+                    // given conference, if any. The assignedOnly and conference steps further down
                     // therefore only narrow the active-roster list.
-                    players = InjuredContractStatus().Where(x => x.Active && !x.IsCFB && x.Conference == conference.ConferenceName && x.TeamID != 0).ToList();
+                    players = InjuredContractStatus().Where(x => x.Active && !x.IsCFB && (conference == null || x.Conference == conference.ConferenceName) && x.TeamID != 0).ToList();
                 }
                 else if (rosterFilter == "Free Agent Contract Status")
                 {
-                    players = FreeAgentContractStatus().Where(x => x.Active && !x.IsCFB && x.Conference == conference.ConferenceName && x.TeamID != 0).ToList();
+                    players = FreeAgentContractStatus().Where(x => x.Active && !x.IsCFB && (conference == null || x.Conference == conference.ConferenceName) && x.TeamID != 0).ToList();
                 }
 
                 if (assignedOnly)
@@ -289,8 +289,8 @@ namespace FantasyFootball
             {
                 // The single-season path always starts from InjuredContractStatus and does not
                 // read rosterFilter. That list already requires an assigned team and the given
-                // conference.
-                List<Player> players = InjuredContractStatus().Where(x => x.Active && !x.IsCFB && x.Conference == conference.ConferenceName && x.TeamID != 0).ToList();
+                // conference, if any.
+                List<Player> players = InjuredContractStatus().Where(x => x.Active && !x.IsCFB && (conference == null || x.Conference == conference.ConferenceName) && x.TeamID != 0).ToList();
                 if (assignedOnly)
                 {
                     players = players.Where(x => x.TeamID != 0).ToList();

@@ -18,6 +18,9 @@ namespace FantasyFootball.Tests
             Assert.NotEmpty(signed);
             Assert.All(signed, p => Assert.Contains(p, p.Team.Players));
             Assert.All(signed, p => Assert.DoesNotContain(p, league.FreeAgents()));
+            // Years follow the offer: a good offer buys more than one year of a player from 25 to 30
+            // who asks no extra year for security.
+            Assert.Contains(signed, p => p.Age >= 25 && p.Age <= 30 && p.Personality.Security <= 70 && p.ContractYears > 1);
             Assert.Contains(league.GetTeam(signed[0].TeamID).Messages, m => m.Subtype == MessageSubType.FreeAgentSigning);
             Assert.Contains(league.NewsArticles(), a => a.Type == NewsMessageType.TeamNews);
             Assert.Equal(LeagueState.FreeAgencyDay2, league.GetLeagueState());
@@ -32,10 +35,13 @@ namespace FantasyFootball.Tests
             var main = new frmMain();
             var league = Competition.GameSession;
             league.AdvanceToNewSeason();
+            var pool = league.FreeAgents().ToList();
             main.FreeAgencyDay();
             Assert.Equal(LeagueState.PreDraftFreeAgencyDay2, league.GetLeagueState());
             for (int day = 2; day <= 5; day++)
                 main.FreeAgencyDay();
+            // More years than youth and security alone add show that years follow the offer here too.
+            Assert.Contains(pool, p => p.TeamID != 0 && p.Age <= 30 && p.ContractYears > 1 + (p.Age < 25 ? 2 : 0) + (p.Personality.Security > 70 ? 1 : 0));
             Assert.Equal(LeagueState.Scouting, league.GetLeagueState());
             Assert.Equal(league.Teams().Count * (league.NumberOfDraftRounds() + 5), league.DraftablePlayers().Count);
             main.FreeAgencyDay();

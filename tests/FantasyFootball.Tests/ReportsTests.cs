@@ -40,18 +40,31 @@ namespace FantasyFootball.Tests
             var career = league.BuildStatTable("Runningback", back.TeamID, true, "Runningback", false, "Active Rosters Only", false, false, Conference);
             Assert.Equal(back.Team.Players.Select(p => p.PlayerID).OrderBy(i => i), Ids(career).OrderBy(i => i));
             Assert.Equal(400, career.Rows.Cast<DataRow>().Single(r => (int)r["PlayerID"] == back.PlayerID)["Rushing Yds"]);
+
+            // With no conference, both paths take the players of every conference.
+            Assert.Equal(league.Players.Count, league.BuildStatTable("Runningback", 0, false, "Runningback", false, null, false, false, null).Rows.Count);
+            Assert.Equal(back.Team.Players.Count, league.BuildStatTable("Runningback", back.TeamID, true, "Runningback", false, null, false, false, null).Rows.Count);
         }
 
         [Fact]
-        public void TheBareAndColonFormsOfAReportOrderDifferently()
+        public void BothFormsOfAReportRankByItsOwnValue()
         {
             var players = Players;
-            players[0].SeasonStats.RushingYards = 100;
-            players[1].SeasonStats.Sacks = 5;
-            Assert.Same(players[0], league.GetRankedPlayers(Localization.Stats.Rushing + ":", false, Conference)[0]);
-            Assert.Same(players[1], league.GetRankedPlayers(Localization.Stats.Rushing, false, Conference)[0]);
-            var names = league.GetRankedPlayers(Localization.Stats.Alphabetically, false, Conference).Select(p => p.PlayerName);
-            Assert.Equal(names.Reverse(), league.GetRankedPlayers(Localization.Stats.Alphabetically + ":", false, Conference).Select(p => p.PlayerName));
+            players[0].Speed = 120;
+            players[1].SeasonStats.PassingYards = 300;
+            players[2].SeasonStats.RushingYards = 100;
+            players[3].SeasonStats.Sacks = 5;
+            players[4].SeasonStats.Tackles = 9;
+            var leaders = new Dictionary<string, Player> { [Localization.Stats.Speed] = players[0], [Localization.Stats.Passing] = players[1],
+                [Localization.Stats.Rushing] = players[2], [Localization.Stats.Sacks] = players[3], [Localization.Stats.Tackles] = players[4] };
+            foreach (var report in leaders)
+            {
+                Assert.Same(report.Value, league.GetRankedPlayers(report.Key, false, Conference)[0]);
+                Assert.Same(report.Value, league.GetRankedPlayers(report.Key + ":", false, Conference)[0]);
+            }
+            var names = Players.Select(p => p.PlayerName).OrderBy(n => n);
+            Assert.Equal(names, league.GetRankedPlayers(Localization.Stats.Alphabetically, false, Conference).Select(p => p.PlayerName));
+            Assert.Equal(names, league.GetRankedPlayers(Localization.Stats.Alphabetically + ":", false, Conference).Select(p => p.PlayerName));
         }
 
         [Fact]
