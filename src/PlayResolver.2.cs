@@ -110,8 +110,8 @@ public static partial class PlayResolver
                     p.Energy = Math.Min(100, 100 - p.InjurySeverity);
                 }
 
-                // For the second half, Defer and SecondHalf each give the ball to the side
-                // opposite the one that had it in the first quarter under the same toss result.
+                // For the second half, each choice gives the ball to the side opposite the one
+                // that had it in the first quarter under the same toss result.
                 if (CoinTossWinner == KickoffTeam.Player1 && CoinTossChoice == KickoffKind.Defer)
                 {
                     game.OffensiveTeam = game.AwayTeam;
@@ -126,8 +126,8 @@ public static partial class PlayResolver
 
                 if (CoinTossWinner == KickoffTeam.Player1 && CoinTossChoice == KickoffKind.FirstHalf)
                 {
-                    game.OffensiveTeam = game.HomeTeam;
-                    game.DefensiveTeam = game.AwayTeam;
+                    game.OffensiveTeam = game.AwayTeam;
+                    game.DefensiveTeam = game.HomeTeam;
                 }
 
                 if (CoinTossWinner == KickoffTeam.Player2 && CoinTossChoice == KickoffKind.Defer)
@@ -144,8 +144,8 @@ public static partial class PlayResolver
 
                 if (CoinTossWinner == KickoffTeam.Player2 && CoinTossChoice == KickoffKind.FirstHalf)
                 {
-                    game.OffensiveTeam = game.AwayTeam;
-                    game.DefensiveTeam = game.HomeTeam;
+                    game.OffensiveTeam = game.HomeTeam;
+                    game.DefensiveTeam = game.AwayTeam;
                 }
 
                 // Timeouts reset to 3 each only at the start of the second half. The first half

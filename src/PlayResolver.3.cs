@@ -262,7 +262,7 @@ public static partial class PlayResolver
                                             }
                                             else
                                             {
-                                                var randomX = ArrayFactory.randomSelection(-12, 3);
+                                                var randomX = ArrayFactory.randomSelection(-12, -3);
                                                 var y = ArrayFactory.randomSelection(1, 5);
                                                 item.Actions.Add(new Action(false, StringLookup.Get(-702675006), 0, 0, item.X + randomX, item.Y + y));
                                             }

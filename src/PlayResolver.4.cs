@@ -625,9 +625,9 @@ public static partial class PlayResolver
 								}
 								else
 								{
+									sacked = true;
 									if (!SuppressStats)
 									{
-										sacked = true;
 										tackler.GameStats.Tackles += 1;
 										tackler.GameStats.Sacks += 1;
 										firstReads.GameStats.WasSacked += 1;

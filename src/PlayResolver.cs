@@ -96,9 +96,8 @@ public static partial class PlayResolver
             {
                 foreach (Player player in game.HomeTeam.Players.Concat(game.AwayTeam.Players))
                     player.Energy = Math.Min(100, 100 - player.InjurySeverity);
-                // Second-half possession. Compared with the first-quarter table, Battle and
-                // Receive hand the offense to the other team, while Kick keeps the toss winner on
-                // offense in both halves.
+                // Second-half possession. Compared with the first-quarter table, every choice
+                // hands the offense to the other team.
                 if (CoinTossWinner == KickoffTeam.Home && CoinTossChoice == KickoffKind.Battle)
                 {
                     game.OffensiveTeam = game.AwayTeam;
@@ -106,8 +105,8 @@ public static partial class PlayResolver
                 }
                 if (CoinTossWinner == KickoffTeam.Home && CoinTossChoice == KickoffKind.Kick)
                 {
-                    game.OffensiveTeam = game.HomeTeam;
-                    game.DefensiveTeam = game.AwayTeam;
+                    game.OffensiveTeam = game.AwayTeam;
+                    game.DefensiveTeam = game.HomeTeam;
                 }
                 if (CoinTossWinner == KickoffTeam.Home && CoinTossChoice == KickoffKind.Receive)
                 {
@@ -121,8 +120,8 @@ public static partial class PlayResolver
                 }
                 if (CoinTossWinner == KickoffTeam.Away && CoinTossChoice == KickoffKind.Kick)
                 {
-                    game.OffensiveTeam = game.AwayTeam;
-                    game.DefensiveTeam = game.HomeTeam;
+                    game.OffensiveTeam = game.HomeTeam;
+                    game.DefensiveTeam = game.AwayTeam;
                 }
                 if (CoinTossWinner == KickoffTeam.Away && CoinTossChoice == KickoffKind.Receive)
                 {

@@ -33,9 +33,9 @@ public static partial class PlayResolver
 			if (Player.GameStats.PerformanceValue > 0)
 			{
 				int iBonus = 0;
-				if (Player.GameStats.PerformanceValue > 100) iBonus = 5;
+				if (Player.GameStats.PerformanceValue > 100) iBonus = 3;
 				if (Player.GameStats.PerformanceValue > 150) iBonus = 3;
-				if (Player.GameStats.PerformanceValue > 200) iBonus = 3;
+				if (Player.GameStats.PerformanceValue > 200) iBonus = 5;
 				// Integer division applies. With Intelligence 60 and Age 30 this adds 60/15 = 4
 				// and 5 - 30/10 = 2, so +6 in all. Age 60 or more makes the age term zero or
 				// negative.
@@ -85,31 +85,31 @@ public static partial class PlayResolver
 				else Message.Text = string.Format(StringLookup.iwi(-702560031), OffPlayer.GameStats.MessagePerformanceDisplay(OffPlayer, false, false));
 				OffPlayer.Messages.Add(Message);
 			}
+		}
 
-			#region Simulate Away Field
+		#region Simulate Away Field
 
-			// Only plays where the away team had the ball are mirrored. The flip applies to both
-			// offensive and defensive coordinates, so the two sides stay consistent.
-			foreach (PlayData PlayData in Game.GamePlayData)
+		// Only plays where the away team had the ball are mirrored. The flip applies to both
+		// offensive and defensive coordinates, so the two sides stay consistent.
+		foreach (PlayData PlayData in Game.GamePlayData)
+		{
+			if (PlayData.OffensiveTeamID == Game.AwayTeam.TeamID)
 			{
-				if (PlayData.OffensiveTeamID == Game.AwayTeam.TeamID)
+				foreach (PlayerCoordinate pc in PlayData.OffensiveTeam)
 				{
-					foreach (PlayerCoordinate pc in PlayData.OffensiveTeam)
-					{
-						// Mirrors X around 90, so 100 becomes 80 and 30 becomes 150. The mirror is
-						// its own inverse, so running it twice on the same play data restores the
-						// original coordinates.
-						if (pc.X > 90) pc.X = 90 - (pc.X - 90); else pc.X = (90 - pc.X) + 90;
-					}
-					foreach (PlayerCoordinate pc in PlayData.DefensiveTeam)
-					{
-						if (pc.X > 90) pc.X = 90 - (pc.X - 90); else pc.X = (90 - pc.X) + 90;
-					}
+					// Mirrors X around 90, so 100 becomes 80 and 30 becomes 150. The mirror is
+					// its own inverse, so running it twice on the same play data restores the
+					// original coordinates.
+					if (pc.X > 90) pc.X = 90 - (pc.X - 90); else pc.X = (90 - pc.X) + 90;
+				}
+				foreach (PlayerCoordinate pc in PlayData.DefensiveTeam)
+				{
+					if (pc.X > 90) pc.X = 90 - (pc.X - 90); else pc.X = (90 - pc.X) + 90;
 				}
 			}
-
-			#endregion
 		}
+
+		#endregion
 
 		if (iDefPotg != 0)
 		{

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using FantasyFootball;
 using FantasyFootball.Enums;
@@ -25,6 +26,34 @@ namespace FantasyFootball.Tests
                 Assert.Equal(game.HomeScore == game.AwayScore ? 1 : 0, home.Ties);
                 Assert.Equal(game.AwayTeam.Players.Sum(p => p.SeasonStats.RushingYards), home.RushingYardsAgainst);
                 Assert.Equal(0, game.HomeTeam.PlayoffStats.Games + game.HomeTeam.Players.Sum(p => p.PlayoffStats.Games));
+            }
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void TheOtherSideKicksOffTheSecondHalfWhateverTheTossChoice(bool simulateGame2)
+        {
+            var league = League.CreateLeague("18 teams, 14 games");
+            Team home = league.Teams()[0], away = league.Teams()[1];
+            foreach (var kicker in away.Players.Where(p => p.Position == Position.K))
+                kicker.LastName = "Visitor";
+            // The kickoff line that opens the quarter names the kicking side's kicker.
+            string KickoffOf(Game game, int quarter) => game.GamePlayData.First(d => d.Messages.Any(m => m.StartsWith("Q" + quarter + " 15:00")))
+                .Messages.First(m => m.StartsWith("Kickoff by ")).Split(',')[0];
+            var choices = new HashSet<KickoffKind>();
+            while (choices.Count < 3)
+            {
+                var game = new Game(home, away, GameType.Exhibition, 1);
+                if (simulateGame2)
+                {
+                    Competition.drq = new frmGameSimulation(game);
+                    PlayResolver.SimulateGame2(game);
+                }
+                else
+                    PlayResolver.SimulateGame(game);
+                choices.Add(PlayResolver.CoinTossChoice);
+                Assert.NotEqual(KickoffOf(game, 1), KickoffOf(game, 3));
             }
         }
 
